@@ -1,0 +1,24 @@
+using Xamarin.Forms;
+
+namespace FentaLia.Controls
+{
+    /// <summary>
+    /// Plain, non-bindable settings. The border line is on by default, and width and radius are 0
+    /// unless set.
+    /// </summary>
+    public class PickerCate : Picker
+    {
+        /// <summary>
+        /// 边框线宽度
+        /// </summary>
+        public int BorderLineWidth { get; set; }
+        /// <summary>
+        /// 圆角
+        /// </summary>
+        public float CornerRadius { get; set; }
+        /// <summary>
+        /// 是否有边框线
+        /// </summary>
+        public bool BorderLine { get; set; } = true;
+    }
+}

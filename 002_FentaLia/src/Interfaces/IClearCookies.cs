@@ -1,0 +1,10 @@
+namespace FentaLia.Interfaces
+{
+    /// <summary>
+    /// Platform contract that removes every cookie held by the browser.
+    /// </summary>
+    public interface IClearCookies
+    {
+        void ClearAllCookies();
+    }
+}
