@@ -2,10 +2,10 @@ using Android.App;
 using Android.Widget;
 using Android.OS;
 using FentaLia.AppClass;
-using System.Diagnostics;
 using System;
 using Com.Tencent.MM.Opensdk.Openapi;
 using Com.Tencent.MM.Opensdk.Modelbase;
+using Com.Tencent.MM.Opensdk.Constants;
 
 namespace FentaLia.Droid
 {

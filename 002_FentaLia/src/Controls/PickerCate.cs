@@ -3,8 +3,8 @@ using Xamarin.Forms;
 namespace FentaLia.Controls
 {
     /// <summary>
-    /// Plain, non-bindable settings. The border line is on by default, and width and radius are 0
-    /// unless set.
+    /// The colours are bindable; the other settings are plain, non-bindable. The border line is on
+    /// by default, and width and radius are 0 unless set.
     /// </summary>
     public class PickerCate : Picker
     {
@@ -20,5 +20,14 @@ namespace FentaLia.Controls
         /// 是否有边框线
         /// </summary>
         public bool BorderLine { get; set; } = true;
+        /// <summary>
+        /// 边框线颜色
+        /// </summary>
+        public static readonly BindableProperty BorderLineColorProperty = BindableProperty.Create("BorderLineColor", typeof(Color), typeof(PickerCate), Color.Default);
+        public Color BorderLineColor
+        {
+            get { return (Color)GetValue(BorderLineColorProperty); }
+            set { SetValue(BorderLineColorProperty, value); }
+        }
     }
 }

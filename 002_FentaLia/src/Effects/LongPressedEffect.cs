@@ -12,7 +12,7 @@ namespace FentaLia.Effects
         /// The name must match the group and effect id registered in the platform projects. If none
         /// matches, the effect has no effect there.
         /// </summary>
-        public LongPressedEffect() : base("PrinoLia.LongPressedEffect")
+        public LongPressedEffect() : base("LongPressEffect.LongPressedEffect")
         {
         }
         /// <summary>

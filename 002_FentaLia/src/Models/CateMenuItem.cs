@@ -14,6 +14,7 @@ namespace FentaLia.Models
 
         public string ItemName { get; set; }
 
+        Color cateMenuItemBgColor;
         public Color CateMenuItemBgColor
         {
             set

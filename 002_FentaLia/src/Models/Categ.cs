@@ -37,6 +37,7 @@ namespace FentaLia.Models
             get { return name; }
         }
 
+        Color categoryBackgroundColor;
         public Color CategoryBackgroundColor
         {
             set

@@ -109,6 +109,7 @@ namespace FentaLia.Models
         public string UserName { set; get; }
 
 
+        Color jobNumBackgroundColor;
         public Color JobNumBackgroundColor
         {
             set
@@ -122,6 +123,7 @@ namespace FentaLia.Models
             get { return jobNumBackgroundColor; }
         }
 
+        Color jobNumTextColor;
         public Color JobNumTextColor
         {
             set

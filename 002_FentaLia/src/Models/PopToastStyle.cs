@@ -15,5 +15,17 @@ namespace FentaLia.Models
         /// 圆角
         /// </summary>
         public int CornerRadius { get; set; }
+        /// <summary>
+        /// 背景颜色
+        /// </summary>
+        public Color BackgroundColor { get; set; }
+        /// <summary>
+        /// 边框颜色
+        /// </summary>
+        public Color BorderColor { get; set; }
+        /// <summary>
+        /// 文字颜色
+        /// </summary>
+        public Color TextColor { get; set; }
     }
 }

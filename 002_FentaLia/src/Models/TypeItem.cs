@@ -17,6 +17,7 @@ namespace FentaLia.Models
         /// 类型选择边框
         /// </summary>
         private Color typeSelectBorder;
+        private Color _typeSelectBorder;
         public Color TypeSelectBorder
         {
             get { return typeSelectBorder; }
@@ -31,7 +32,6 @@ namespace FentaLia.Models
         }
         public TypeItem()
         {
-            TypeSelectBorder = _typeSelectBorder;
             // Takes the colour from application resources: "NavigationColor" on Android,
             // "iOSNavigationColor" otherwise. A missing key throws, and so does a resource that is
             // not a Color.
@@ -43,6 +43,7 @@ namespace FentaLia.Models
             {
                 _typeSelectBorder = (Color)Application.Current.Resources["iOSNavigationColor"];//苹果导航颜色
             }
+            TypeSelectBorder = _typeSelectBorder;
         }
     }
 }

@@ -449,9 +449,8 @@ namespace FentaLia.ViewModels
                     FirstCheckColor = Color.Gray;
                     SecondSelectJobNumColor = Color.OrangeRed;
                     ThirdSetPWColor = Color.Gray;
-                    // The staff ID list is loaded for Global.UserName, not for the UserName typed
-                    // on this form.
-                    ChangesPWJobNums = funcMod.LoadJobNums(Global.UserName);
+                    // The staff ID list is loaded for the UserName typed on this form.
+                    ChangesPWJobNums = funcMod.LoadJobNums(UserName);
                 }
                 else
                 {

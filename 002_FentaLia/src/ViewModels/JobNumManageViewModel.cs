@@ -2,10 +2,11 @@ using System;
 using System.Collections.ObjectModel;
 using Xamarin.Forms;
 using FentaLia.Models;
-using System.Threading.Tasks;
 using FentaLia.Views;
 using Xamarin.Essentials;
-using System.Collections.Generic;
+using FentaLia.AppClass;
+using FentaLia.Services;
+using System.Windows.Input;
 
 namespace FentaLia.ViewModels
 {
@@ -15,191 +16,77 @@ namespace FentaLia.ViewModels
     /// </summary>
     public class JobNumManageViewModel : BaseViewModel
     {
-        private ObservableCollection<JobNum> jobNums;
-
-        public JobNumManageViewModel()
-        {
-            // Runs before the commands are assigned, so any dialog or failure here happens with
-            // the commands still null.
-            GetData();
-
-            ChangePassWordCommand = new Command<JobNum>((value) => ChangePassWord(value));
-            JobNumEditCommand = new Command<JobNum>((value) => JobNumEdit(value));
-			JobNumDelCommand = new Command<JobNum>((value) => JobNumDel(value));
-			JobNumNewCommand = new Command(JobNumNew);
-
-            IsBusy = false;
-
-			// Only applies when an account was picked or created earlier in this session.
-			if (WeChatHelper.currentJobNum != null)
-				this.BindingContext = WeChatHelper.currentJobNum;
-        }
-
+        public ObservableCollection<JobNumItem> JobNums { get; set; }
+        public ICommand JobNumNewCommand { set; get; }
+        public ICommand JobNumEditCommand { set; get; }
+        public ICommand JobNumDelCommand { set; get; }
+        public ICommand ChangePassWordCommand { set; get; }
         public Command JobNumRefreshCommand { get; set; }
 
-        private void GetData()
+        FuncMod funcMod = new FuncMod();
+        public JobNumManageViewModel()
         {
-            // Starts empty so the list binds to a collection even when the response is empty or
-            // the call fails.
-            JobNums = new ObservableCollection<JobNum>();
-
-            var context = HttpContext.Instance;
-            context.httpType = RequestType.获得工号管理列表;
-
-            // Lists the accounts for the logged-in user's JobNum.
-            context.DataRequest(new Parameter { JobNum = WeChatHelper.LoginUserModel.JobNum });
-
-            var responseJson = context.ResponseBody.ToString();
-
-            // An empty response leaves the list empty and shows no alert.
-            if (string.IsNullOrEmpty(responseJson))
-                return;
-
-            var response = JsonHelper.DeserializeObject(responseJson);
-
-            if (response.IsSuccess)
-            {
-                // Keeps a shared copy in WeChatHelper.jobNums that matches what the list shows.
-                WeChatHelper.jobNums = JsonHelper.DeserializeObject<List<JobNum>>(response.DataTable.ToString());
-                JobNums = new ObservableCollection<JobNum>(WeChatHelper.jobNums);
-            }
-            else
-                WeChatUtils.Dialog.Alert(response.Message);
+            // The list is loaded once when the view model is built; edits show up only through
+            // changes to the shared items.
+            JobNums = funcMod.LoadJobNums(Global.UserName);
+            JobNumNewCommand = new Command(OnJobNumNewCommand);
+            JobNumEditCommand = new Command<JobNumItem>(OnJobNumEditCommand);
+            ChangePassWordCommand = new Command<JobNumItem>(OnChangePassWordCommand);
+            JobNumDelCommand =new Command<JobNumItem>(OnJobNumDelCommand);
         }
-
-        public async Task PageUnBusy()
+        private async void OnJobNumDelCommand(JobNumItem jobNumItem)
         {
-            IsBusy = false;
-            await Task.FromResult(0);
-        }
-
-        public Command JobNumNewCommand { get; set; }
-        /// <summary>
-        /// 新增工号试图
-        /// </summary>
-        async void JobNumNew()
-        {
-            // A blank JobNum tells the detail page it is adding a new account, not editing one.
-            WeChatHelper.currentJobNum = new JobNum();
-            await Shell.Current.Navigation.PushAsync(new JobNumManageDetailPage());
-        }
-
-        /// <summary>
-		/// 删除工号
-		/// </summary>
-		public Command JobNumDelCommand { get; set; }
-        async void JobNumDel(JobNum jobNum)
-        {
-            if (jobNum == null)
-                return;
-            //alert提示
-            var isOk = await WeChatUtils.Dialog.ConfirmAsync("确定要删除工号【" + jobNum.JobNumName + "】？");
-
-            //如果取消则关闭窗口
-            if (!isOk)
-                return;
-
-            WeChatUtils.Wait.Show("工号处理中...");
-
-            var context = HttpContext.Instance;
-            context.httpType = RequestType.删除工号;
-
-            // SysCode comes from the version info, so deleting depends on
-            // WeChatHelper.VersionsInfo being set.
-            var responseJson = context.DataRequest(new Parameter
+            try
             {
-                Id = jobNum.Id,
-                SysCode= WeChatHelper.VersionsInfo.SysCode
-            });
-
-            var response = JsonHelper.DeserializeObject(responseJson);
-
-            if (response.IsSuccess)
-            {
-                //操作成功
-                WeChatUtils.Dialog.Success(response.Message, () =>
+                // ID "1001" is blocked on the client by this exact string match before any network
+                // check.
+                if (jobNumItem.JobNum=="1001")
                 {
-                    // Reloads only after the user closes the success dialog, then replaces JobNums
-                    // with a new collection.
-                    GetData();
-                });
-            }
-            else
-                WeChatUtils.Dialog.TimedLoadingListen("", response.Message);
-
-            // Hides the wait indicator on both paths, but only when no exception is thrown.
-            WeChatUtils.Wait.Hide();
-        }
-
-		/// <summary>
-		/// 修改工号
-		/// </summary>
-		public Command JobNumEditCommand { get; set; }
-        async void JobNumEdit(JobNum model)
-        {
-            if (model == null)
-                return;
-
-            var isOk = await WeChatUtils.Dialog.ConfirmAsync("确定要编辑工号【" + model.JobNumName + "】？");
-
-            //如果取消则关闭窗口
-            if (!isOk)
-                return;
-
-            // Passes the selected entry itself to the detail page through
-            // WeChatHelper.currentJobNum.
-            WeChatHelper.currentJobNum = model;
-            await Shell.Current.Navigation.PushAsync(new JobNumManageDetailPage());
-        }
-
-        /// <summary>
-        /// 修改密码
-        /// </summary>
-        public Command ChangePassWordCommand { get; set; }
-
-        async void ChangePassWord(JobNum model)
-        {
-            if (model == null)
-                return;
-
-            var isOk = await WeChatUtils.Dialog.ConfirmAsync("确定要重置工号【" + model.JobNumName + "】密码？");
-            if (isOk)
-            {
-                WeChatUtils.Wait.Show("请求数据中...");
-
-                var context = HttpContext.Instance;
-                context.httpType = RequestType.修改密码;
-
-                // Sends the entry's own Password and Id with its JobNum.
-                var responseJson = context.DataRequest(new Parameter
-                {
-                    JobNum = model != null ? model.JobNum : WeChatHelper.LoginUserModel.JobNum,
-                    Password = model.Password,
-                    JobNumId = model.Id
-                });
-
-                var response = JsonHelper.DeserializeObject(responseJson);
-
-                if (response.IsSuccess)
-                {
-                    //操作成功
-                    WeChatUtils.Dialog.Success(response.Message, () =>
-                    {
-                        GetData();
-                    });
+                    UserToast.XFToast("不能删除创建者1001");
+                    return;
                 }
-                else
-                    WeChatUtils.Dialog.TimedLoadingListen("", response.Message);
-
-                WeChatUtils.Wait.Hide();
+                if (Connectivity.NetworkAccess != NetworkAccess.Internet)
+                {
+                    UserToast.XFToast("没有连接网络");
+                    return;
+                }
+                if (await Application.Current.MainPage.DisplayAlert("提示", "确认要删除此工号吗?", "确认", "取消") == true)
+                {
+                    string url = Global.PostMainURL + "/member/ajax/jobnumber_del_app.ashx?sid=" + Global.GetRandomSID();
+                    string postData = "user_name=" + Global.UserName;
+                    // A null ID is sent as an empty field, not as the text "null".
+                    postData += "&job_number=" + Uri.EscapeDataString(jobNumItem.JobNum ?? "");
+                    string result = HttpHelper.HttpPost(url, postData);
+                    // The row is removed once the call returns, whatever the reply says; the reply
+                    // is only shown as a toast.
+                    JobNums.Remove(jobNumItem);
+                    UserToast.XFToast(result);
+                }
+            }
+            catch (Exception ex)
+            {
+                await Application.Current.MainPage.DisplayAlert("提示", ex.Message, "确定");
             }
         }
-
-        public ObservableCollection<JobNum> JobNums
+        private async void OnChangePassWordCommand(JobNumItem jobNumItem)
         {
-            set { SetProperty(ref jobNums, value); }
-            get { return jobNums; }
+            await Application.Current.MainPage.Navigation.PushAsync(new ChangeJobNumPWPage(jobNumItem));
         }
-
+        private async void OnJobNumEditCommand(JobNumItem jobNumItem)
+        {
+            // The same "1001" rule guards editing; changing the password is not blocked for it.
+            if (jobNumItem.JobNum == "1001")
+            {
+                UserToast.XFToast("不能编辑创建者1001");
+                return;
+            }
+            await Application.Current.MainPage.Navigation.PushAsync(new JobNumEditPage(jobNumItem));
+        }
+        private async void OnJobNumNewCommand()
+        {
+            // The add page gets the live collection so it can append the new ID straight to this
+            // list.
+            await Application.Current.MainPage.Navigation.PushAsync(new JobNumNewPage(JobNums));
+        }
     }
 }

@@ -40,6 +40,7 @@ namespace FentaLia.ViewModels
                }
           }
 
+          private Color expireTimeTextColor;
           public Color ExpireTimeTextColor
           {
                get

@@ -36,6 +36,7 @@ namespace FentaLia.ViewModels
             }
         }
 
+        private Color closeIconColor;
         public Color CloseIconColor
         {
             get => closeIconColor;

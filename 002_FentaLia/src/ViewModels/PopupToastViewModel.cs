@@ -22,6 +22,7 @@ namespace FentaLia.ViewModels
             }
         }
 
+        private Color toastBackgroundColor;
         public Color ToastBackgroundColor
         {
             get => toastBackgroundColor;
@@ -35,6 +36,7 @@ namespace FentaLia.ViewModels
             }
         }
 
+        private Color toastBorderColor;
         public Color ToastBorderColor
         {
             get => toastBorderColor;
@@ -48,6 +50,7 @@ namespace FentaLia.ViewModels
             }
         }
 
+        private Color toastTextColor;
         public Color ToastTextColor
         {
             get => toastTextColor;

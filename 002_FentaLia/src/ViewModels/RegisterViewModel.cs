@@ -47,6 +47,7 @@ namespace FentaLia.ViewModels
         }
 
 
+        private Color firstCheckColor;
         public Color FirstCheckColor
         {
             get
@@ -62,6 +63,7 @@ namespace FentaLia.ViewModels
             }
         }
 
+        private Color secondSetPWColor;
         public Color SecondSetPWColor
         {
             get
@@ -77,6 +79,7 @@ namespace FentaLia.ViewModels
             }
         }
 
+        private Color agreementSelectedColor;
         public Color AgreementSelectedColor {
             get
             {
@@ -123,6 +126,7 @@ namespace FentaLia.ViewModels
 
         public string AgainPassWord { get; set; }
 
+        private Color verifiBackgroundColor;
         public Color VerifiBackgroundColor
         {
             get

@@ -63,6 +63,7 @@ namespace FentaLia.ViewModels
             }
         }
         
+        private Color clearIconColor;
         public Color ClearIconColor { 
             get
             {
@@ -129,6 +130,21 @@ namespace FentaLia.ViewModels
 
         public ICommand TextChangedCommand { get; set; }
 
+        public SearchViewModel()
+        {
+            //实例化数据库
+            dbSqlite = new SQliteDatabase();
+            knowls = new ObservableCollection<Knowl>();
+
+            //事件初始化
+            KnowlPictureCommand = new Command<Knowl>(OnKnowlPictureCommand);
+            KnowlShareCommand = new Command<Knowl>(OnKnowlShareCommand);
+            KnowlCopyCommand = new Command<Knowl>(OnKnowlCopyCommand);
+            ItemTappedCommand = new Command<Knowl>(OnItemTappedCommand);
+            SearchClearCommand = new Command(OnSearchClearCommand);
+            TextChangedCommand = new Command(OnTextChangedCommand);
+        }
+
 
 
         /// <summary>
@@ -162,10 +178,10 @@ namespace FentaLia.ViewModels
             }
             IsVisibleClear = true;
 
-            // The keyword is upper-cased before the query. Each search asks for page 1 with
-            // Global.DefaultSort and replaces the whole collection, so earlier results are
-            // dropped.
-            Knowls = dbSqlite.SearchKnowledges(KeywordName.ToUpper(), 1, Global.DefaultSort);
+            // The keyword is upper-cased before the query. Each search asks for the current type
+            // (Global.TypeID) with Global.DefaultSort and replaces the whole collection, so earlier
+            // results are dropped.
+            Knowls = dbSqlite.SearchKnowledges(KeywordName.ToUpper(), Global.TypeID, Global.DefaultSort);
         }
 
 

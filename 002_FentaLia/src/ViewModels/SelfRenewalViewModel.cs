@@ -5,8 +5,6 @@ using System.Windows.Input;
 using Xamarin.Forms;
 using FentaLia.AppClass;
 using FentaLia.Views;
-using FentaLia.Parts;
-using FentaLia.WebService;
 using FentaLia.Services;
 using Xamarin.Essentials;
 using System.Text.RegularExpressions;
@@ -45,6 +43,7 @@ namespace FentaLia.ViewModels
             }
         }
 
+        Color firstCheckColor;
         public Color FirstCheckColor
         {
             get { return firstCheckColor; }
@@ -58,6 +57,7 @@ namespace FentaLia.ViewModels
             }
         }
 
+        Color secondRenewalColor;
         public Color SecondRenewalColor
         {
             get { return secondRenewalColor; }

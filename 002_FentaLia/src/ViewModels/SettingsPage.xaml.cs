@@ -136,9 +136,8 @@ namespace FentaLia.ViewModels
             }
         }
 
-        /// <summary>
-        /// The backing colour fields are declared in another part of this partial class.
-        /// </summary>
+        private Color publicTypeColor, privateTypeColor, ascSortColor, descSortColor, useTimeSortColor, customSortColor;
+        private Color purchaseItemBgColor, aboutItemBgColor, clearCacheItemBgColor, upgradeItemBgColor;
         public Color PublicTypeColor
         {
             get { return publicTypeColor; }

@@ -1,9 +1,7 @@
-using FentaLia.Args;
 using FentaLia.AppClass;
 using FentaLia.Models;
 using FentaLia.ViewModels;
 using FentaLia.Services;
-using FentaLia.Utilits;
 using FentaLia.Views;
 using Syncfusion.ListView.XForms;
 using Xamarin.Essentials;

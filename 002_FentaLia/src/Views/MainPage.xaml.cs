@@ -2,17 +2,35 @@ using System.Collections.Generic;
 using FentaLia.Behaviors;
 using FentaLia.Controls;
 using FentaLia.Converters;
+using FentaLia.Effects;
 using FentaLia.Utilitys;
 using FentaLia.ViewModels;
 using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
 
 namespace FentaLia.Views {
+    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class MainPage : ContentPage {
+        private CollectionView collViewTab;
+        private StackLayout secondLayout;
+        private FlexLayout flCategory;
+        private Syncfusion.ListView.XForms.SfListView sfLvKnowl;
+        private DataTemplate RightSwipeTemplate;
+
+        /// <summary>
+        /// Code-behind only builds the page; row commands bind through the list view's
+        /// BindingContext.
+        /// </summary>
+        public MainPage() {
+            // Must run first so sfLvKnowl and its templates exist before any use.
+            InitializeComponent();
+        }
+
         [System.CodeDom.Compiler.GeneratedCode ("Xamarin.Forms.Build.Tasks.XamlG", "2.0.0.0")]
         private void InitializeComponent () {
             var viewModel = new MainViewModel ();
             var eventArgsConverter = new EventArgsToListViewConverter ();
-            var visibilityConverter = new VisibilityConverter ();
+            var visibilityConverter = new FentaLia.Converters.VisibilityConverter ();
             var inverseBoolConverter = new Syncfusion.ListView.XForms.Helpers.InverseBoolConverter ();
             var resources = new ResourceDictionary ();
 
@@ -44,9 +62,8 @@ namespace FentaLia.Views {
             var loadedBehavior = new EventToCommandBehavior ();
             var dragDropController = new Syncfusion.ListView.XForms.DragDropController ();
             var rightSwipeTemplate = new DataTemplate ();
-            var itemTemplate = new DataTemplate ();
             var loadMoreTemplate = new DataTemplate ();
-            var knowlListView = new Syncfusion.ListView.XForms.SfListView ();
+            var knowlListView = new KnowlListView ();
             var listLayout = new StackLayout ();
             var contentLayout = new StackLayout ();
 
@@ -112,7 +129,7 @@ namespace FentaLia.Views {
             amountFrame.Content = amountLabel;
             titleLayout.Children.Add (amountFrame);
 
-            typeTabLayout.SetBinding (MarginProperty, "CvTypeTabMargin");
+            typeTabLayout.SetBinding (View.MarginProperty, "CvTypeTabMargin");
             typeTabLayout.SetBinding (IsEnabledProperty, "IsTypeEnable");
             typeTabView.HorizontalOptions = LayoutOptions.StartAndExpand;
             typeTabView.SetBinding (ItemsView.ItemsSourceProperty, "TypeItems");
@@ -225,6 +242,8 @@ namespace FentaLia.Views {
             loadedBehavior.SetBinding (EventToCommandBehavior.CommandProperty, "SfLoadedCommand");
             loadedBehavior.Converter = eventArgsConverter;
             loadedBehavior.SetValue (EventToCommandBehavior.EventNameProperty, "Loaded");
+            // Loaded 事件把列表本身作为命令参数交给 SfLoadedCommand
+            loadedBehavior.SetValue (EventToCommandBehavior.CommandParameterProperty, knowlListView);
             knowlListView.Behaviors.Add (loadedBehavior);
 
             dragDropController.UpdateSource = true;
@@ -237,12 +256,7 @@ namespace FentaLia.Views {
             ((Xamarin.Forms.Internals.IDataTemplate)rightSwipeTemplate).LoadTemplate = rightSwipeLoader.LoadDataTemplate;
             knowlListView.RightSwipeTemplate = rightSwipeTemplate;
 
-            var itemLoader = new KnowlTemplateLoader {
-                parentValues = new object[] { itemTemplate, knowlListView, listLayout, contentLayout, this },
-                root = this
-            };
-            ((Xamarin.Forms.Internals.IDataTemplate)itemTemplate).LoadTemplate = itemLoader.LoadDataTemplate;
-            knowlListView.ItemTemplate = itemTemplate;
+            // 条目模板由 MainPage.xaml (KnowlListView) 提供
 
             var loadMoreLoader = new LoadMoreTemplateLoader {
                 parentValues = new object[] { loadMoreTemplate, knowlListView, listLayout, contentLayout, this },
@@ -261,6 +275,303 @@ namespace FentaLia.Views {
             onPlatform.Platforms.Add (new On { Platform = new List<string> { "iOS" }, Value = iOS });
             onPlatform.Platforms.Add (new On { Platform = new List<string> { "Android" }, Value = android });
             return onPlatform;
+        }
+
+        private DataTemplate CreateTabItemTemplate()
+        {
+            return new DataTemplate(() =>
+            {
+                var itemLayout = new StackLayout
+                {
+                    HorizontalOptions = LayoutOptions.CenterAndExpand,
+                    Orientation = StackOrientation.Vertical,
+                    Style = (Style)GetStaticResource("itemMainTopSLStyle")
+                };
+
+                var tapGesture = new TapGestureRecognizer();
+                // The binding source is collViewTab, so the command comes from the tab list's
+                // BindingContext (the page's view model), not from the item, whose BindingContext
+                // is the category.
+                tapGesture.SetBinding(TapGestureRecognizer.CommandProperty, new Binding("BindingContext.LoadTypeKnowlCommand", source: collViewTab));
+                // "." passes the tapped category item itself as the command parameter.
+                tapGesture.SetBinding(TapGestureRecognizer.CommandParameterProperty, new Binding("."));
+                tapGesture.NumberOfTapsRequired = 1;
+                itemLayout.GestureRecognizers.Add(tapGesture);
+
+                var nameLabel = new Label
+                {
+                    FontSize = 17,
+                    HorizontalOptions = LayoutOptions.CenterAndExpand
+                };
+                nameLabel.SetBinding(Label.TextProperty, new Binding("Name"));
+                nameLabel.TextColor = (Color)GetStaticResource("CharColor");
+                nameLabel.Margin = PlatformThickness(new Thickness(0, 10, 0, 0), new Thickness(0, 15, 0, 0));
+                itemLayout.Children.Add(nameLabel);
+
+                var selectBorder = new BoxView
+                {
+                    HeightRequest = 2,
+                    HorizontalOptions = LayoutOptions.FillAndExpand
+                };
+                // The underline colour comes from the item's TypeSelectBorder, so the item decides
+                // how a selected tab looks.
+                selectBorder.SetBinding(VisualElement.BackgroundColorProperty, new Binding("TypeSelectBorder"));
+                selectBorder.Margin = PlatformThickness(new Thickness(10, 3, 10, 0), new Thickness(10, 10, 10, 0));
+                itemLayout.Children.Add(selectBorder);
+
+                return itemLayout;
+            });
+        }
+
+        private object GetStaticResource(string key)
+        {
+            object value;
+            // Page resources are checked before application resources, so a page key overrides an
+            // application key of the same name.
+            if (Resources != null && Resources.TryGetValue(key, out value))
+                return value;
+            if (Application.Current?.Resources != null && Application.Current.Resources.TryGetValue(key, out value))
+                return value;
+            // A missing key fails here when the template builds an item, not when the page is
+            // constructed.
+            throw new KeyNotFoundException($"StaticResource not found for key {key}");
+        }
+
+        private static Thickness PlatformThickness(Thickness ios, Thickness android)
+        {
+            switch (Device.RuntimePlatform)
+            {
+                case Device.iOS:
+                    return ios;
+                case Device.Android:
+                    return android;
+                default:
+                    // On any platform other than iOS or Android the margin is zero on all sides.
+                    return default(Thickness);
+            }
+        }
+
+        private DataTemplate CreateCategoryTemplate()
+        {
+            // The factory runs once for each button the list creates, so every button gets its own
+            // behaviour instance.
+            return new DataTemplate(() =>
+            {
+                var button = new ButtonCate
+                {
+                    Margin = new Thickness(0, 0, 6, 6),
+                    Padding = new Thickness(5, 0, 5, 0),
+                    CornerRadius = 5,
+                    HeightRequest = 26,
+                    HorizontalOptions = LayoutOptions.EndAndExpand,
+                    TextColor = Color.FromHex("#F7FDF9")
+                };
+                button.SetBinding(VisualElement.BackgroundColorProperty, "CategoryBackgroundColor");
+                // The command is read from flCategory's BindingContext, the page's view model,
+                // because the button's own BindingContext is the category item.
+                button.SetBinding(Button.CommandProperty, new Binding("BindingContext.ClickedCategoryCommand", source: flCategory));
+                // The parameter binds to the whole category item, so the command gets the category
+                // that was tapped.
+                button.SetBinding(Button.CommandParameterProperty, new Binding("."));
+                button.SetBinding(Button.TextProperty, "Name");
+
+                var longClickBehavior = new EventToCommandBehavior();
+                longClickBehavior.SetBinding(EventToCommandBehavior.CommandProperty, new Binding("BindingContext.LongClickedCategoryCommand", source: flCategory));
+                longClickBehavior.SetBinding(EventToCommandBehavior.CommandParameterProperty, new Binding("."));
+                // The behaviour subscribes to the button's event named "LongClicked" and passes
+                // the same category item as the tap does.
+                longClickBehavior.SetValue(EventToCommandBehavior.EventNameProperty, "LongClicked");
+                button.Behaviors.Add(longClickBehavior);
+                // 长按由 LongPressedEffect 在平台上检测,其命令引发按钮的 LongClicked 事件
+                button.Effects.Add(new LongPressedEffect());
+                LongPressedEffect.SetCommand(button, new Command(button.OnLongClicked));
+
+                return button;
+            });
+        }
+
+        /// <summary>
+        /// Builds the three-column swipe panel for one entry of sfLvKnowl; each call returns a new
+        /// tree, so it can serve as a per-item template.
+        /// </summary>
+        private Xamarin.Forms.Grid BuildKnowlSwipeTemplate()
+        {
+            // ColumnSpacing 0 keeps the coloured backgrounds touching with no gap between buttons.
+            Xamarin.Forms.Grid grid = new Xamarin.Forms.Grid
+            {
+                ColumnSpacing = 0
+            };
+            // All three columns are 1 star, so each button takes a third of the swipe width
+            // whatever the panel size.
+            grid.ColumnDefinitions.Add(new Xamarin.Forms.ColumnDefinition
+            {
+                Width = new Xamarin.Forms.GridLength(1, Xamarin.Forms.GridUnitType.Star)
+            });
+            grid.ColumnDefinitions.Add(new Xamarin.Forms.ColumnDefinition
+            {
+                Width = new Xamarin.Forms.GridLength(1, Xamarin.Forms.GridUnitType.Star)
+            });
+            grid.ColumnDefinitions.Add(new Xamarin.Forms.ColumnDefinition
+            {
+                Width = new Xamarin.Forms.GridLength(1, Xamarin.Forms.GridUnitType.Star)
+            });
+
+            // The outer cell fills its column and carries the tap, so the whole coloured area
+            // responds, not only the caption.
+            Xamarin.Forms.Grid grid1 = new Xamarin.Forms.Grid
+            {
+                BackgroundColor = new Xamarin.Forms.Color(0.2980392277240753, 0.2980392277240753, 0.2980392277240753, 1),
+                HorizontalOptions = Xamarin.Forms.LayoutOptions.Fill,
+                VerticalOptions = Xamarin.Forms.LayoutOptions.Fill
+            };
+            Xamarin.Forms.Grid.SetColumn(grid1, 0);
+            Xamarin.Forms.TapGestureRecognizer tapgesturerecognizer = new Xamarin.Forms.TapGestureRecognizer();
+            // The command is looked up on the list view's BindingContext, not on the item, because
+            // the swiped entry's own context holds only item data; binding it without the source
+            // would find no command.
+            tapgesturerecognizer.SetBinding(Xamarin.Forms.TapGestureRecognizer.CommandProperty, new Xamarin.Forms.Binding("BindingContext.MoveToSwitchCommand", source: sfLvKnowl));
+            // "." passes the swiped entry itself as the parameter, so the page-level command knows
+            // which item to act on.
+            tapgesturerecognizer.SetBinding(Xamarin.Forms.TapGestureRecognizer.CommandParameterProperty, new Xamarin.Forms.Binding("."));
+            tapgesturerecognizer.NumberOfTapsRequired = 1;
+            grid1.GestureRecognizers.Add(tapgesturerecognizer);
+            // This inner grid centres the caption within the filled cell without shrinking the
+            // tappable area.
+            Xamarin.Forms.Grid grid2 = new Xamarin.Forms.Grid
+            {
+                HorizontalOptions = Xamarin.Forms.LayoutOptions.Center,
+                VerticalOptions = Xamarin.Forms.LayoutOptions.Center
+            };
+            Xamarin.Forms.Label label = new Xamarin.Forms.Label
+            {
+                BackgroundColor = Xamarin.Forms.Color.Transparent
+            };
+            Xamarin.Forms.Grid.SetRow(label, 0);
+            // A dynamic resource lets the font size follow later changes to "MainFontSize" in the
+            // resources.
+            label.SetDynamicResource(Xamarin.Forms.Label.FontSizeProperty, "MainFontSize");
+            label.HeightRequest = 50;
+            label.HorizontalTextAlignment = Xamarin.Forms.TextAlignment.Center;
+            // The caption text comes from the entry's MoveToSwitchText, so it can differ per item.
+            label.SetBinding(Xamarin.Forms.Label.TextProperty, new Xamarin.Forms.Binding("MoveToSwitchText"));
+            label.TextColor = Xamarin.Forms.Color.White;
+            label.VerticalTextAlignment = Xamarin.Forms.TextAlignment.Center;
+            // This label asks for 40 wide, narrower than the 50 of the other two captions.
+            label.WidthRequest = 40;
+            grid2.Children.Add(label);
+            grid1.Children.Add(grid2);
+            // Children are added in column order, though placement comes from SetColumn, not from
+            // insertion order.
+            grid.Children.Add(grid1);
+
+            Xamarin.Forms.Grid grid3 = new Xamarin.Forms.Grid
+            {
+                BackgroundColor = new Xamarin.Forms.Color(0.9490196108818054, 0.6117647290229797, 0.27843138575553894, 1),
+                HorizontalOptions = Xamarin.Forms.LayoutOptions.Fill,
+                VerticalOptions = Xamarin.Forms.LayoutOptions.Fill
+            };
+            Xamarin.Forms.Grid.SetColumn(grid3, 1);
+            Xamarin.Forms.TapGestureRecognizer tapgesturerecognizer1 = new Xamarin.Forms.TapGestureRecognizer();
+            // Same pattern as the first button: the command comes from the list view's context and
+            // the entry is the parameter.
+            tapgesturerecognizer1.SetBinding(Xamarin.Forms.TapGestureRecognizer.CommandProperty, new Xamarin.Forms.Binding("BindingContext.EditKnowlCommand", source: sfLvKnowl));
+            tapgesturerecognizer1.SetBinding(Xamarin.Forms.TapGestureRecognizer.CommandParameterProperty, new Xamarin.Forms.Binding("."));
+            tapgesturerecognizer1.NumberOfTapsRequired = 1;
+            grid3.GestureRecognizers.Add(tapgesturerecognizer1);
+            Xamarin.Forms.Grid grid4 = new Xamarin.Forms.Grid
+            {
+                HorizontalOptions = Xamarin.Forms.LayoutOptions.Center,
+                VerticalOptions = Xamarin.Forms.LayoutOptions.Center
+            };
+            Xamarin.Forms.Label label1 = new Xamarin.Forms.Label
+            {
+                Text = "编辑",
+                TextColor = Xamarin.Forms.Color.White,
+                VerticalTextAlignment = Xamarin.Forms.TextAlignment.Center,
+                WidthRequest = 50,
+                BackgroundColor = Xamarin.Forms.Color.Transparent,
+                HeightRequest = 50,
+                HorizontalTextAlignment = Xamarin.Forms.TextAlignment.Center
+            };
+            Xamarin.Forms.Grid.SetRow(label1, 0);
+            label1.SetDynamicResource(Xamarin.Forms.Label.FontSizeProperty, "MainFontSize");
+            grid4.Children.Add(label1);
+            grid3.Children.Add(grid4);
+            grid.Children.Add(grid3);
+
+            Xamarin.Forms.Grid grid5 = new Xamarin.Forms.Grid
+            {
+                BackgroundColor = new Xamarin.Forms.Color(0.9725490212440491, 0.3490196168422699, 0.33725491166114807, 1),
+                HorizontalOptions = Xamarin.Forms.LayoutOptions.Fill,
+                VerticalOptions = Xamarin.Forms.LayoutOptions.Fill
+            };
+            Xamarin.Forms.Grid.SetColumn(grid5, 2);
+            Xamarin.Forms.TapGestureRecognizer tapgesturerecognizer2 = new Xamarin.Forms.TapGestureRecognizer();
+            // Delete follows the same binding pattern, sending the swiped entry to
+            // DeleteKnowlCommand.
+            tapgesturerecognizer2.SetBinding(Xamarin.Forms.TapGestureRecognizer.CommandProperty, new Xamarin.Forms.Binding("BindingContext.DeleteKnowlCommand", source: sfLvKnowl));
+            tapgesturerecognizer2.SetBinding(Xamarin.Forms.TapGestureRecognizer.CommandParameterProperty, new Xamarin.Forms.Binding("."));
+            tapgesturerecognizer2.NumberOfTapsRequired = 1;
+            grid5.GestureRecognizers.Add(tapgesturerecognizer2);
+            Xamarin.Forms.Grid grid6 = new Xamarin.Forms.Grid
+            {
+                HorizontalOptions = Xamarin.Forms.LayoutOptions.Center,
+                VerticalOptions = Xamarin.Forms.LayoutOptions.Center
+            };
+            Xamarin.Forms.Label label2 = new Xamarin.Forms.Label
+            {
+                Text = "删除",
+                TextColor = Xamarin.Forms.Color.White,
+                VerticalTextAlignment = Xamarin.Forms.TextAlignment.Center,
+                WidthRequest = 50,
+                BackgroundColor = Xamarin.Forms.Color.Transparent,
+                HeightRequest = 50,
+                HorizontalTextAlignment = Xamarin.Forms.TextAlignment.Center
+            };
+            Xamarin.Forms.Grid.SetRow(label2, 0);
+            label2.SetDynamicResource(Xamarin.Forms.Label.FontSizeProperty, "MainFontSize");
+            grid6.Children.Add(label2);
+            grid5.Children.Add(grid6);
+            grid.Children.Add(grid5);
+            return grid;
+        }
+
+        // 模板加载器:由上面的 Create…/Build… 方法生成各模板的内容
+        private abstract class TemplateLoader {
+            internal object[] parentValues;
+            internal MainPage root;
+            internal abstract object LoadDataTemplate ();
+        }
+
+        private class TypeTabTemplateLoader : TemplateLoader {
+            internal override object LoadDataTemplate () => root.CreateTabItemTemplate ().CreateContent ();
+        }
+
+        private class CategoryTemplateLoader : TemplateLoader {
+            internal override object LoadDataTemplate () => root.CreateCategoryTemplate ().CreateContent ();
+        }
+
+        private class RightSwipeTemplateLoader : TemplateLoader {
+            internal override object LoadDataTemplate () => root.BuildKnowlSwipeTemplate ();
+        }
+
+        // 加载更多时显示忙碌指示器
+        private class LoadMoreTemplateLoader : TemplateLoader {
+            internal override object LoadDataTemplate () {
+                var indicator = new ActivityIndicator ();
+                indicator.SetBinding (ActivityIndicator.IsRunningProperty, new Binding ("IsBusy", source: root.sfLvKnowl));
+                return indicator;
+            }
+        }
+    }
+
+    /// <summary>
+    /// MainPage.xaml: 知识列表 sfLvKnowl 及其条目模板
+    /// </summary>
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class KnowlListView : Syncfusion.ListView.XForms.SfListView {
+        public KnowlListView() {
+            InitializeComponent();
         }
     }
 }

@@ -35,7 +35,7 @@ namespace FentaLia.Droid.Effects
             }
         }
 
-        private void Control_LongClick(object sender, View.LongClickEventArgs e)
+        private void Control_LongClick(object sender, Android.Views.View.LongClickEventArgs e)
         {
             var command = FentaLia.Effects.LongPressedEffect.GetCommand(Element);
             command?.Execute(FentaLia.Effects.LongPressedEffect.GetCommandParameter(Element));

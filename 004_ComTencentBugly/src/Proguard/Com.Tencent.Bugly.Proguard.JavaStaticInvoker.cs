@@ -1,5 +1,6 @@
 using System;
 using Android.Runtime;
+using Java.Interop;
 
 namespace Com.Tencent.Bugly.Proguard {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.tencent.bugly.proguard']/class[@name='X']"

@@ -58,6 +58,102 @@ namespace Com.Tencent.Bugly.Beta.UI {
             get { return this.p2; }
         }
     }
+    /// <summary>
+    /// Carries the onCreate arguments in the same order as StartEventArgs.
+    /// </summary>
+    public class CreateEventArgs : System.EventArgs {
+        private Context p0;
+        private View p1;
+        private Java.Lang.Object p2;
+
+        public CreateEventArgs (Context p0, View p1, Java.Lang.Object p2)
+        {
+            this.p0 = p0;
+            this.p1 = p1;
+            this.p2 = p2;
+        }
+        public Context Context {
+            get { return this.p0; }
+        }
+        public View View {
+            get { return this.p1; }
+        }
+        public Java.Lang.Object Data {
+            get { return this.p2; }
+        }
+    }
+    /// <summary>
+    /// Carries the onDestroy arguments in the same order as StartEventArgs.
+    /// </summary>
+    public class DestroyEventArgs : System.EventArgs {
+        private Context p0;
+        private View p1;
+        private Java.Lang.Object p2;
+
+        public DestroyEventArgs (Context p0, View p1, Java.Lang.Object p2)
+        {
+            this.p0 = p0;
+            this.p1 = p1;
+            this.p2 = p2;
+        }
+        public Context Context {
+            get { return this.p0; }
+        }
+        public View View {
+            get { return this.p1; }
+        }
+        public Java.Lang.Object Data {
+            get { return this.p2; }
+        }
+    }
+    /// <summary>
+    /// Carries the onPause arguments in the same order as StartEventArgs.
+    /// </summary>
+    public class PauseEventArgs : System.EventArgs {
+        private Context p0;
+        private View p1;
+        private Java.Lang.Object p2;
+
+        public PauseEventArgs (Context p0, View p1, Java.Lang.Object p2)
+        {
+            this.p0 = p0;
+            this.p1 = p1;
+            this.p2 = p2;
+        }
+        public Context Context {
+            get { return this.p0; }
+        }
+        public View View {
+            get { return this.p1; }
+        }
+        public Java.Lang.Object Data {
+            get { return this.p2; }
+        }
+    }
+    /// <summary>
+    /// Carries the onResume arguments in the same order as StartEventArgs.
+    /// </summary>
+    public class ResumeEventArgs : System.EventArgs {
+        private Context p0;
+        private View p1;
+        private Java.Lang.Object p2;
+
+        public ResumeEventArgs (Context p0, View p1, Java.Lang.Object p2)
+        {
+            this.p0 = p0;
+            this.p1 = p1;
+            this.p2 = p2;
+        }
+        public Context Context {
+            get { return this.p0; }
+        }
+        public View View {
+            get { return this.p1; }
+        }
+        public Java.Lang.Object Data {
+            get { return this.p2; }
+        }
+    }
     #endregion
     /// <summary>
     /// The registered name must match the generated Java stub that forwards callbacks to this

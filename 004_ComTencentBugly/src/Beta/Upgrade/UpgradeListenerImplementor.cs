@@ -8,7 +8,7 @@ namespace Com.Tencent.Bugly.Beta.Upgrade {
 	/// </summary>
 	public class UpgradeEventArgs : global::System.EventArgs {
 
-		public UpgradeEventArgs (int p0, global::Com.Tencent.Bugly.Beta.Upgrade.UpgradeInfo p1, bool p2, bool p3)
+		public UpgradeEventArgs (int p0, global::Com.Tencent.Bugly.Beta.UpgradeInfo p1, bool p2, bool p3)
 		{
 			this.resultCode = p0;
 			this.info = p1;
@@ -22,7 +22,7 @@ namespace Com.Tencent.Bugly.Beta.Upgrade {
 			}
 		}
 
-		public global::Com.Tencent.Bugly.Beta.Upgrade.UpgradeInfo Info {
+		public global::Com.Tencent.Bugly.Beta.UpgradeInfo Info {
 			get {
 				return this.info;
 			}
@@ -41,7 +41,7 @@ namespace Com.Tencent.Bugly.Beta.Upgrade {
 		}
 
 		int resultCode;
-		global::Com.Tencent.Bugly.Beta.Upgrade.UpgradeInfo info;
+		global::Com.Tencent.Bugly.Beta.UpgradeInfo info;
 		bool isForced;
 		bool isSilent;
 	}
@@ -70,7 +70,7 @@ namespace Com.Tencent.Bugly.Beta.Upgrade {
 		/// </summary>
 		public global::System.EventHandler<global::Com.Tencent.Bugly.Beta.Upgrade.UpgradeEventArgs> Handler;
 
-		public void OnUpgrade (int p0, global::Com.Tencent.Bugly.Beta.Upgrade.UpgradeInfo p1, bool p2, bool p3)
+		public void OnUpgrade (int p0, global::Com.Tencent.Bugly.Beta.UpgradeInfo p1, bool p2, bool p3)
 		{
 			// Reading Handler once keeps the null check and the call on the same delegate.
 			global::System.EventHandler<global::Com.Tencent.Bugly.Beta.Upgrade.UpgradeEventArgs> __h = Handler;

@@ -1,0 +1,16 @@
+// Stand-in for Xamarin.Essentials' Clipboard: the copied text is kept in clipboard.txt in the device folder.
+using System.IO;
+using System.Threading.Tasks;
+
+namespace Xamarin.Essentials
+{
+    public static class Clipboard
+    {
+        public static Task SetTextAsync(string text)
+        {
+            Directory.CreateDirectory(FileSystem.DeviceFolder);
+            File.WriteAllText(Path.Combine(FileSystem.DeviceFolder, "clipboard.txt"), text ?? "");
+            return Task.CompletedTask;
+        }
+    }
+}
