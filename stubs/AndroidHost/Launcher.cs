@@ -75,6 +75,8 @@ namespace AndroidHost
         {
             if (serverUrl != null)
                 FentaLia.AppClass.Global.PostMainURL = serverUrl;
+            // the app's own files folder, which a phone always has
+            System.IO.Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments, Environment.SpecialFolderOption.DoNotVerify));
             var main = Assembly.Load("FentaLia.Droid").GetTypes()
                 .First(t => t.GetCustomAttribute<ActivityAttribute>()?.MainLauncher == true);
             return ActivityThread.LaunchActivity(new Intent(Application.Context, main));

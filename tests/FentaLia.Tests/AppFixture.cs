@@ -1,0 +1,159 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using System.Threading.Tasks;
+using Activity = Android.App.Activity;
+using FentaLiaServer;
+using Xamarin.Forms;
+using Xunit;
+
+namespace FentaLia.Tests
+{
+    [CollectionDefinition("App")]
+    public class AppCollection : ICollectionFixture<AppFixture>
+    {
+    }
+
+    /// <summary>
+    /// The replacement server on free loopback ports, and the app started as AndroidHost starts it. Each
+    /// "device" is its own home folder (its Preferences and local database). What the app writes to stdout
+    /// (toasts, pages, alerts, JNI calls) is kept, so a test waits for the lines it expects.
+    /// </summary>
+    public sealed class AppFixture : IDisposable
+    {
+        public RunningServer Server { get; }
+        public string Root { get; }
+        readonly Output output;
+
+        public AppFixture()
+        {
+            Root = Path.Combine(Path.GetTempPath(), "fentalia-tests-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Root);
+            output = new Output(Console.Out);
+            Console.SetOut(output);
+            Server = ServerHost.Start(Path.Combine(Root, "server.db3"), FreePort(), FreePort());
+        }
+
+        static int FreePort()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
+        }
+
+        /// <summary>Starts the app on the device named, as the launcher does, and waits until it shows a page.</summary>
+        public Activity Start(string device)
+        {
+            Environment.SetEnvironmentVariable("HOME", Path.Combine(Root, device));
+            var mark = Mark();
+            var activity = AndroidHost.Launcher.Launch(Server.Url);
+            WaitFor("Page: ", mark);
+            return activity;
+        }
+
+        public int Mark() => output.Count;
+
+        /// <summary>Waits for a stdout line starting with the text, written after the mark; returns it.</summary>
+        public string WaitFor(string start, int mark, int seconds = 20)
+        {
+            var until = DateTime.UtcNow.AddSeconds(seconds);
+            while (DateTime.UtcNow < until)
+            {
+                var line = output.From(mark).FirstOrDefault(l => l.StartsWith(start, StringComparison.Ordinal));
+                if (line != null)
+                    return line;
+                Thread.Sleep(20);
+            }
+            throw new TimeoutException($"no line \"{start}…\" after mark {mark}:\n" + string.Join("\n", output.From(mark)));
+        }
+
+        public IEnumerable<string> Lines(int mark) => output.From(mark);
+
+        /// <summary>Runs the action on the app's main thread and waits for it, and for what it queued before.</summary>
+        public T OnMain<T>(Func<T> action) => Device.InvokeOnMainThreadAsync(action).GetAwaiter().GetResult();
+
+        public void OnMain(Action action) => Device.InvokeOnMainThreadAsync(action).GetAwaiter().GetResult();
+
+        public Page CurrentPage => OnMain(() => Shown(Application.Current.MainPage));
+
+        static Page Shown(Page page)
+        {
+            if (page is NavigationPage navigation)
+                return navigation.CurrentPage;
+            if (page is Shell shell)
+                return shell.CurrentPage;
+            return page;
+        }
+
+        /// <summary>An account with its job numbers, made on the server's store; a job number is live until its expiry.</summary>
+        public void CreateAccount(string user, string password, string tel, params (string job, string limits, DateTime expire)[] jobs)
+        {
+            Server.Store.Exec("insert into users(user_name,pass_word,tel,qq,email,weixin,reg_source,reg_time,manage_limit) values(@u,@p,@t,'','','','2',@n,'1')",
+                "@u", user, "@p", password, "@t", tel, "@n", Store.Now());
+            foreach (var (job, limits, expire) in jobs)
+            {
+                Server.Store.Exec("insert into job_number(user_name,job_number,pass_word,remark,limits,expire_time,status,create_time) values(@u,@j,@p,'',@l,@e,'1',@n)",
+                    "@u", user, "@j", job, "@p", password, "@l", limits, "@e", expire.ToString(Store.TimeFormat), "@n", Store.Now());
+            }
+        }
+
+        public void Dispose()
+        {
+            Server.DisposeAsync().AsTask().GetAwaiter().GetResult();
+        }
+
+        sealed class Output : TextWriter
+        {
+            readonly TextWriter inner;
+            readonly List<string> lines = new List<string>();
+            readonly StringBuilder pending = new StringBuilder();
+
+            public Output(TextWriter inner)
+            {
+                this.inner = inner;
+            }
+
+            public override Encoding Encoding => Encoding.UTF8;
+
+            public int Count
+            {
+                get { lock (lines) return lines.Count; }
+            }
+
+            public List<string> From(int mark)
+            {
+                lock (lines) return lines.Skip(mark).ToList();
+            }
+
+            public override void Write(char value)
+            {
+                lock (lines)
+                {
+                    inner.Write(value);
+                    if (value == '\n')
+                    {
+                        lines.Add(pending.ToString().TrimEnd('\r'));
+                        pending.Clear();
+                    }
+                    else
+                    {
+                        pending.Append(value);
+                    }
+                }
+            }
+
+            public override void Write(string value)
+            {
+                foreach (var c in value ?? "")
+                    Write(c);
+            }
+        }
+    }
+}
