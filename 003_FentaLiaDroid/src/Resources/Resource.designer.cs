@@ -32,11 +32,11 @@ namespace FentaLia.Droid
 		public partial class Id
 		{
 			
-			// aapt resource value: 0x7F060000
-			public const int btnConfirm = 0x7F060000;
-			
 			// aapt resource value: 0x7F060001
-			public const int tvPayPrompt = 0x7F060001;
+			public const int btnConfirm = 0x7F060001;
+			
+			// aapt resource value: 0x7F060000
+			public const int tvPayPrompt = 0x7F060000;
 			
 			private Id()
 			{
