@@ -259,6 +259,7 @@ namespace FentaLia.ViewModels
                     JobNumItem newItem = new JobNumItem();
                     newItem.JobNum = JobNum;
                     newItem.Remark = Remark;
+                    newItem.Limits = strLimits;
                     newItem.LimitName = strLimitName;
 
                     _jobNums.Add(newItem);
