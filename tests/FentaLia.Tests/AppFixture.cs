@@ -77,9 +77,19 @@ namespace FentaLia.Tests
         public IEnumerable<string> Lines(int mark) => output.From(mark);
 
         /// <summary>Runs the action on the app's main thread and waits for it, and for what it queued before.</summary>
-        public T OnMain<T>(Func<T> action) => Device.InvokeOnMainThreadAsync(action).GetAwaiter().GetResult();
+        public T OnMain<T>(Func<T> action)
+        {
+            var task = Device.InvokeOnMainThreadAsync(action);
+            if (!task.Wait(TimeSpan.FromSeconds(60)))
+                throw new TimeoutException("the app's main thread did not run the action");
+            return task.Result;
+        }
 
-        public void OnMain(Action action) => Device.InvokeOnMainThreadAsync(action).GetAwaiter().GetResult();
+        public void OnMain(Action action) => OnMain(() =>
+        {
+            action();
+            return 0;
+        });
 
         public Page CurrentPage => OnMain(() => Shown(Application.Current.MainPage));
 

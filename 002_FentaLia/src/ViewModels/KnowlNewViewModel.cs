@@ -298,6 +298,10 @@ namespace FentaLia.ViewModels
             addKnowl.Name = Name;
             addKnowl.DataDesc = dataDesc;
             addKnowl.OperFlag = true;
+            //编辑页按分类ID选中分类,图片预览读取的是图片数据
+            addKnowl.CategoryUniqueID = CategoryUniqueID;
+            addKnowl.Pic = knowledge.Pic;
+            addKnowl.ExtName = knowledge.ExtName;
 
             if(PicPath == null || PicPath == "")
             {

@@ -1,0 +1,247 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using FentaLia.AppClass;
+using FentaLia.Models;
+using FentaLia.ViewModels;
+using FentaLia.Views;
+using Rg.Plugins.Popup.Services;
+using SQLite;
+using Xunit;
+
+namespace FentaLia.Tests
+{
+    /// <summary>
+    /// The knowledge base on the main page: categories and knowledge items kept in the device's local
+    /// SQLite database, search, copy/use counting, edit and delete (the local part).
+    /// </summary>
+    [Collection("App")]
+    public class KnowledgeTests
+    {
+        readonly AppFixture app;
+
+        public KnowledgeTests(AppFixture app)
+        {
+            this.app = app;
+        }
+
+        /// <summary>A live job number of its own, signed in on a device of its own; the main page's view model.</summary>
+        MainViewModel SignIn(string device)
+        {
+            app.CreateAccount(device, "密码pw1", "13800000000", ("1001", "1", DateTime.Now.AddYears(1)));
+            app.Start(device);
+            // a phone of its own shows no popup left over from another test's phone
+            app.OnMain(() => PopupNavigation.Instance.PopAllAsync());
+            var login = (LoginViewModel)app.CurrentPage.BindingContext;
+            var mark = app.Mark();
+            app.OnMain(() =>
+            {
+                login.UserName = device;
+                login.JobNum = "1001";
+                login.PassWord = "密码pw1";
+                login.LoginCommand.Execute(null);
+            });
+            app.WaitFor("Page: MainPage", mark);
+            return (MainViewModel)app.CurrentPage.BindingContext;
+        }
+
+        void Until(Func<bool> done)
+        {
+            var until = DateTime.UtcNow.AddSeconds(20);
+            while (!app.OnMain(done))
+            {
+                Assert.True(DateTime.UtcNow < until, "timed out");
+                Thread.Sleep(20);
+            }
+        }
+
+        /// <summary>The view model of the popup on top, once it is a T.</summary>
+        object Popup<T>()
+        {
+            Until(() => PopupNavigation.Instance.PopupStack.LastOrDefault() is T);
+            return app.OnMain(() => PopupNavigation.Instance.PopupStack.Last().BindingContext);
+        }
+
+        /// <summary>The top menu's item (新增分类 "2", 新增知识 "3").</summary>
+        void Menu(MainViewModel main, string id)
+        {
+            Until(() => PopupNavigation.Instance.PopupStack.Count == 0);
+            app.OnMain(() => main.RightTopMenuCommand.Execute(null));
+            var menu = (PopupMenuViewModel)Popup<PopupMenuPage>();
+            app.OnMain(() => menu.ItemTappedMenuCommand.Execute(menu.MenuItems.Single(m => m.MenuID == id)));
+        }
+
+        /// <summary>新增分类, then 新增知识 in it, as the user does on the main page of the type shown.</summary>
+        Knowl AddKnowledge(MainViewModel main, string category, string name, string desc)
+        {
+            Menu(main, "2");
+            var categNew = (PopupCategNewViewModel)Popup<PopupCategoryNewPage>();
+            app.OnMain(() =>
+            {
+                categNew.Name = category;
+                categNew.CategoryNewConfirmCommand.Execute(null);
+            });
+            Until(() => main.Categorys.Any(c => c.Name == category));
+
+            var mark = app.Mark();
+            Menu(main, "3");
+            app.WaitFor("Page: KnowlNewPage", mark);
+            var knowlNew = (KnowlNewViewModel)app.CurrentPage.BindingContext;
+            mark = app.Mark();
+            app.OnMain(() =>
+            {
+                knowlNew.Name = name;
+                knowlNew.DataDesc = desc;
+                knowlNew.SelectKnowlPicCommand.Execute(null);
+                knowlNew.SelectedCategChangedCommand.Execute(knowlNew.Categorys.Single(c => c.Name == category));
+                knowlNew.SaveKnowlCommand.Execute(null);
+            });
+            app.WaitFor("Toast: 新增成功", mark);
+            return app.OnMain(() => main.Knowls.Single(k => k.Name == name));
+        }
+
+        static SQLiteConnection LocalDb() =>
+            new SQLiteConnection(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), "kfxzsdbapp.db3"));
+
+        static Knowledge StoredKnowledge(string uniqueId)
+        {
+            using var db = LocalDb();
+            return db.Query<Knowledge>("select * from knowledge where unique_id=?", uniqueId).SingleOrDefault();
+        }
+
+        [Fact]
+        public void New_category_and_knowledge_are_stored_locally_and_listed_on_the_main_page()
+        {
+            var main = SignIn("knowl-new");
+
+            var knowl = AddKnowledge(main, "售后服务", "退货流程", "七天内可申请无理由退货，请保留发票。");
+
+            using (var db = LocalDb())
+            {
+                var category = db.Query<Category>("select * from category where name=?", "售后服务").Single();
+                Assert.Equal(("knowl-new", "1001", 1), (category.UserName, category.JobNum, category.TypeID));
+                var stored = StoredKnowledge(knowl.UniqueID);
+                Assert.Equal(("退货流程", "七天内可申请无理由退货，请保留发票。", category.UniqueID, 1),
+                    (stored.Name, stored.DataDesc, stored.CategoryUniqueID, stored.TypeID));
+                Assert.Equal("THLC", stored.NamePYCode);
+            }
+            Assert.Contains(main.Categorys, c => c.Name == "售后服务");
+            Assert.False(main.IsEmptyVisible);
+        }
+
+        [Fact]
+        public void Search_finds_by_pinyin_initials_and_Chinese_part_only_in_the_type_shown()
+        {
+            var main = SignIn("knowl-search");
+            var shown = AddKnowledge(main, "售后服务", "退货流程", "七天内可申请退货。");
+            app.OnMain(() => main.LoadTypeKnowlCommand.Execute(main.TypeItems[1]));
+            AddKnowledge(main, "私人备忘", "换货流程", "联系快递上门取件。");
+            app.OnMain(() => main.LoadTypeKnowlCommand.Execute(main.TypeItems[0]));
+
+            var mark = app.Mark();
+            app.OnMain(() => main.LeftTopSearchCommand.Execute(null));
+            app.WaitFor("Page: SearchPage", mark);
+            var search = (SearchViewModel)app.CurrentPage.BindingContext;
+
+            string[] Find(string keyword) => app.OnMain(() =>
+            {
+                search.KeywordName = keyword;
+                search.TextChangedCommand.Execute(null);
+                return search.Knowls.Select(k => k.UniqueID).ToArray();
+            });
+            Assert.Equal(new[] { shown.UniqueID }, Find("thlc"));
+            Assert.Equal(new[] { shown.UniqueID }, Find("退货"));
+            Assert.Equal(new[] { shown.UniqueID }, Find("流程"));
+            Assert.Empty(Find("换货"));
+        }
+
+        [Fact]
+        public void Copy_and_the_picture_share_copy_the_text_and_count_each_use()
+        {
+            var main = SignIn("knowl-copy");
+            var picture = Path.Combine(app.Root, "knowl-copy", "发票.png");
+            File.WriteAllBytes(picture, new byte[] { 0x89, 0x50, 0x4E, 0x47, 1, 2, 3 });
+            Environment.SetEnvironmentVariable("FENTALIA_PICK_PHOTO", picture);
+            Knowl knowl;
+            try
+            {
+                knowl = AddKnowledge(main, "售后服务", "开具发票", "请在订单页申请电子发票。");
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("FENTALIA_PICK_PHOTO", null);
+            }
+            var clipboard = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), ".essentials", "clipboard.txt");
+
+            var mark = app.Mark();
+            app.OnMain(() => main.KnowlCopyCommand.Execute(knowl));
+            app.WaitFor("Toast: 复制成功", mark);
+            Assert.Equal("请在订单页申请电子发票。", File.ReadAllText(clipboard));
+            Assert.Equal(1, StoredKnowledge(knowl.UniqueID).UseTime);
+
+            File.Delete(clipboard);
+            mark = app.Mark();
+            app.OnMain(() => main.KnowlPictureCommand.Execute(knowl));
+            var image = (KnowlImageViewModel)Popup<KnowlImagePage>();
+            app.OnMain(() => image.KnowlImageShareCommand.Execute(null));
+            var shared = app.WaitFor("Share: file ", mark).Substring("Share: file ".Length);
+            Assert.Equal(File.ReadAllBytes(picture), File.ReadAllBytes(shared));
+            Assert.Equal("请在订单页申请电子发票。", File.ReadAllText(clipboard));
+            Assert.Equal(2, StoredKnowledge(knowl.UniqueID).UseTime);
+            Until(() => PopupNavigation.Instance.PopupStack.LastOrDefault() is KnowlImagePage);
+            app.OnMain(() => image.KnowlImageBackCommand.Execute(null));
+        }
+
+        [Fact]
+        public void Edit_and_delete_of_knowledge_and_category_change_the_local_database()
+        {
+            var main = SignIn("knowl-edit");
+            var knowl = AddKnowledge(main, "售后服务", "退货流程", "七天内可申请退货。");
+
+            var mark = app.Mark();
+            app.OnMain(() => main.EditKnowlCommand.Execute(knowl));
+            app.WaitFor("Page: KnowlEditPage", mark);
+            var edit = (KnowlEditViewModel)app.CurrentPage.BindingContext;
+            app.OnMain(() =>
+            {
+                edit.Name = "换货流程";
+                edit.DataDesc = "十五天内可申请换货。";
+                edit.SaveKnowlCommand.Execute(null);
+            });
+            app.WaitFor("Toast: 修改成功", mark);
+            var stored = StoredKnowledge(knowl.UniqueID);
+            Assert.Equal(("换货流程", "十五天内可申请换货。", "HHLC"), (stored.Name, stored.DataDesc, stored.NamePYCode));
+            Assert.Equal("换货流程", knowl.Name);
+
+            var category = app.OnMain(() => main.Categorys.Single());
+            app.OnMain(() => main.LongClickedCategoryCommand.Execute(category));
+            var longMenu = (CateLongMenuViewModel)Popup<CateLongMenu>();
+            app.OnMain(() => longMenu.CateMenuItemTapCommand.Execute(longMenu.CateMenuItems.Single(m => m.ItemName == "编辑")));
+            var categEdit = (PopupCategEditViewModel)Popup<PopupCategoryEditPage>();
+            app.OnMain(() =>
+            {
+                categEdit.Name = "客户服务";
+                categEdit.CategoryEditConfirmCommand.Execute(null);
+            });
+            using (var db = LocalDb())
+                Assert.Equal("客户服务", db.Query<Category>("select * from category where unique_id=?", category.UniqueID).Single().Name);
+
+            mark = app.Mark();
+            app.OnMain(() => main.DeleteKnowlCommand.Execute(knowl));
+            app.WaitFor("Alert: 提示 | 您确认要删除此条知识吗?", mark);
+            Until(() => main.Knowls.Count == 0);
+            Assert.Null(StoredKnowledge(knowl.UniqueID));
+            Assert.True(main.IsEmptyVisible);
+
+            Until(() => PopupNavigation.Instance.PopupStack.Count == 0);
+            app.OnMain(() => main.LongClickedCategoryCommand.Execute(category));
+            longMenu = (CateLongMenuViewModel)Popup<CateLongMenu>();
+            app.OnMain(() => longMenu.CateMenuItemTapCommand.Execute(longMenu.CateMenuItems.Single(m => m.ItemName == "删除")));
+            Until(() => main.Categorys.Count == 0);
+            using (var db = LocalDb())
+                Assert.Equal(0, db.ExecuteScalar<int>("select count(*) from category where unique_id=?", category.UniqueID));
+            Assert.True(main.IsCategoryNoData);
+        }
+    }
+}
