@@ -81,9 +81,6 @@ namespace Syncfusion.ListView.XForms
 
         public DataTemplate LoadMoreTemplate { get; set; }
 
-        // The item views in ItemsSource order; each has its item as BindingContext and the list as Parent.
-        public IReadOnlyList<View> ItemViews => itemViews;
-
         // Nothing is swiped open without a touch screen, so there is no swipe view to close.
         public void ResetSwipe(bool animate)
         {

@@ -1,12 +1,10 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using FentaLia.AppClass;
 using FentaLia.Models;
 using FentaLia.ViewModels;
 using FentaLia.Views;
-using Rg.Plugins.Popup.Services;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xunit;
@@ -27,31 +25,6 @@ namespace FentaLia.Tests
         /// <summary>The last code the server sent to the phone number (its SMS outbox).</summary>
         string SmsCode(string tel) =>
             File.ReadAllLines(app.Server.SmsOutboxPath).Last(l => l.StartsWith(tel + " ", StringComparison.Ordinal)).Split(' ')[1];
-
-        /// <summary>Starts a new device and signs in on its login page; returns the login page's view model.</summary>
-        LoginViewModel LogIn(string device, string user, string job, string password)
-        {
-            app.Start(device);
-            var login = (LoginViewModel)app.CurrentPage.BindingContext;
-            app.OnMain(() =>
-            {
-                login.UserName = user;
-                login.JobNum = job;
-                login.PassWord = password;
-                login.LoginCommand.Execute(null);
-            });
-            return login;
-        }
-
-        static void Until(Func<bool> condition)
-        {
-            var until = DateTime.UtcNow.AddSeconds(20);
-            while (!condition())
-            {
-                Assert.True(DateTime.UtcNow < until, "timed out");
-                Thread.Sleep(20);
-            }
-        }
 
         [Fact]
         public void Register_with_the_SMS_code_creates_the_account_whose_1001_is_not_live_yet()
@@ -123,7 +96,7 @@ namespace FentaLia.Tests
             var expire = DateTime.Now.AddDays(30);
             app.CreateAccount("liuyang", "pw123456", "13900000002", ("1001", "1", expire));
 
-            LogIn("login-live", "liuyang", "1001", "pw123456");
+            app.SignIn("login-live", "liuyang", "1001", "pw123456");
 
             Assert.IsType<MainPage>(app.CurrentPage);
             Assert.Equal("liuyang", Preferences.Get("UserName", ""));
@@ -168,7 +141,7 @@ namespace FentaLia.Tests
         public void Saved_login_opens_the_main_page_until_the_job_number_expires()
         {
             app.CreateAccount("zhouqi", "pw123456", "13900000004", ("1001", "1", DateTime.Now.AddDays(30)));
-            LogIn("saved-login", "zhouqi", "1001", "pw123456");
+            app.SignIn("saved-login", "zhouqi", "1001", "pw123456");
             Assert.IsType<MainPage>(app.CurrentPage);
             var firstGuid = Global.GlobalGuid;
 
@@ -201,15 +174,14 @@ namespace FentaLia.Tests
         {
             var expire = DateTime.Now.AddDays(30);
             app.CreateAccount("wangfang", "pw123456", "13900000005", ("1001", "1", expire), ("1002", "0", expire.AddDays(10)));
-            LogIn("job-manage", "wangfang", "1001", "pw123456");
+            app.SignIn("job-manage", "wangfang", "1001", "pw123456");
 
             // My page → 工号管理: the account asks the password again
             var mark = app.Mark();
-            app.OnMain(() => Shell.Current.CurrentItem.CurrentItem = Shell.Current.CurrentItem.Items[2]);
-            var my = (MyViewModel)app.CurrentPage.BindingContext;
+            var my = (MyViewModel)app.OpenTab("我的");
             app.OnMain(() => my.MyItemTapCommand.Execute(my.MyItems[1]));
             app.WaitFor("Popup: PopupAuthPage", mark);
-            var auth = (PopupAuthViewModel)app.OnMain(() => PopupNavigation.Instance.PopupStack.Last().BindingContext);
+            var auth = (PopupAuthViewModel)app.Popup<PopupAuthPage>();
             app.OnMain(() =>
             {
                 auth.AuthPassWord = "pw123456";
@@ -288,12 +260,11 @@ namespace FentaLia.Tests
         {
             app.CreateAccount("lina", "pw123456", "13900000006", ("1001", "1", DateTime.Now.AddDays(30)), ("1002", "0", DateTime.Now.AddDays(30)));
             app.Server.Store.Exec("update users set manage_limit='0' where user_name='lina'");
-            LogIn("change-pw", "lina", "1001", "pw123456");
+            app.SignIn("change-pw", "lina", "1001", "pw123456");
 
             // manage_limit "0": 工号管理 opens without asking the password again
             var mark = app.Mark();
-            app.OnMain(() => Shell.Current.CurrentItem.CurrentItem = Shell.Current.CurrentItem.Items[2]);
-            var my = (MyViewModel)app.CurrentPage.BindingContext;
+            var my = (MyViewModel)app.OpenTab("我的");
             app.OnMain(() => my.MyItemTapCommand.Execute(my.MyItems[1]));
             app.WaitFor("Page: JobNumManagePage", mark);
             Assert.DoesNotContain("Popup: PopupAuthPage", app.Lines(mark));
@@ -336,7 +307,7 @@ namespace FentaLia.Tests
             });
             app.WaitFor("Toast: 密码修改成功", mark);
             Assert.Equal("pw888888", app.Server.Store.Scalar("select pass_word from job_number where user_name='lina' and job_number='1001'"));
-            Until(() => app.CurrentPage is MyPage);
+            app.Until(() => app.CurrentPage is MyPage);
         }
 
         [Fact]
@@ -372,7 +343,7 @@ namespace FentaLia.Tests
             Assert.Equal(new[] { "1001", "1002" }, forgot.ChangesPWJobNums.Select(j => j.JobNum));
 
             app.OnMain(() => forgot.ChangeJobNumPWCommand.Execute(forgot.ChangesPWJobNums[1]));
-            Until(() => forgot.IsThirdShow);
+            app.Until(() => forgot.IsThirdShow);
             Assert.Equal("1002", forgot.UserJobNum);
             mark = app.Mark();
             app.OnMain(() =>

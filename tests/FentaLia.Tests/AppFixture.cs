@@ -8,7 +8,10 @@ using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using Activity = Android.App.Activity;
+using FentaLia.ViewModels;
+using FentaLia.Views;
 using FentaLiaServer;
+using Rg.Plugins.Popup.Services;
 using Xamarin.Forms;
 using Xunit;
 
@@ -76,9 +79,11 @@ namespace FentaLia.Tests
 
         public IEnumerable<string> Lines(int mark) => output.From(mark);
 
-        /// <summary>Runs the action on the app's main thread and waits for it, and for what it queued before.</summary>
+        /// <summary>Runs the action on the app's main thread and waits for it, and for what it queued before (on the main thread, at once).</summary>
         public T OnMain<T>(Func<T> action)
         {
+            if (!Device.IsInvokeRequired)
+                return action();
             var task = Device.InvokeOnMainThreadAsync(action);
             if (!task.Wait(TimeSpan.FromSeconds(60)))
                 throw new TimeoutException("the app's main thread did not run the action");
@@ -100,6 +105,72 @@ namespace FentaLia.Tests
             if (page is Shell shell)
                 return shell.CurrentPage;
             return page;
+        }
+
+        /// <summary>
+        /// Starts the device and signs in on its login page (or is signed in by its saved login); returns the
+        /// main page's view model. A phone of its own shows no popup left over from another test's phone.
+        /// </summary>
+        internal MainViewModel SignIn(string device, string user, string job, string password)
+        {
+            var mark = Mark();
+            Start(device);
+            OnMain(() => PopupNavigation.Instance.PopAllAsync());
+            if (CurrentPage is LoginPage page)
+            {
+                var login = (LoginViewModel)page.BindingContext;
+                OnMain(() =>
+                {
+                    login.UserName = user;
+                    login.JobNum = job;
+                    login.PassWord = password;
+                    login.LoginCommand.Execute(null);
+                });
+            }
+            WaitFor("Page: MainPage", mark);
+            return (MainViewModel)CurrentPage.BindingContext;
+        }
+
+        /// <summary>Shows the main page's tab with the title; returns its page's view model.</summary>
+        public object OpenTab(string title)
+        {
+            var mark = Mark();
+            OnMain(() =>
+            {
+                var tabs = ((Shell)Application.Current.MainPage).CurrentItem;
+                tabs.CurrentItem = tabs.Items.Single(t => t.Title == title);
+            });
+            WaitFor("Page: ", mark);
+            return CurrentPage.BindingContext;
+        }
+
+        /// <summary>Waits until the condition, read on the app's main thread, holds.</summary>
+        public void Until(Func<bool> condition)
+        {
+            var until = DateTime.UtcNow.AddSeconds(20);
+            while (!OnMain(condition))
+            {
+                Assert.True(DateTime.UtcNow < until, "timed out");
+                Thread.Sleep(20);
+            }
+        }
+
+        /// <summary>The view model of the popup on top, once it is a T.</summary>
+        public object Popup<T>()
+        {
+            Until(() => PopupNavigation.Instance.PopupStack.LastOrDefault() is T);
+            return OnMain(() => PopupNavigation.Instance.PopupStack.Last().BindingContext);
+        }
+
+        /// <summary>Once no popup is left, taps the main page's top-right menu item (同步 "1", 新增分类 "2", 新增知识 "3"); returns the mark taken before the tap.</summary>
+        internal int Menu(MainViewModel main, string id)
+        {
+            Until(() => PopupNavigation.Instance.PopupStack.Count == 0);
+            OnMain(() => main.RightTopMenuCommand.Execute(null));
+            var menu = (PopupMenuViewModel)Popup<PopupMenuPage>();
+            var mark = Mark();
+            OnMain(() => menu.ItemTappedMenuCommand.Execute(menu.MenuItems.Single(m => m.MenuID == id)));
+            return mark;
         }
 
         /// <summary>An account with its job numbers, made on the server's store; a job number is live until its expiry.</summary>

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using FentaLia.AppClass;
 using FentaLia.Models;
 using FentaLia.ViewModels;
@@ -30,62 +29,23 @@ namespace FentaLia.Tests
         MainViewModel SignIn(string device)
         {
             app.CreateAccount(device, "密码pw1", "13800000000", ("1001", "1", DateTime.Now.AddYears(1)));
-            app.Start(device);
-            // a phone of its own shows no popup left over from another test's phone
-            app.OnMain(() => PopupNavigation.Instance.PopAllAsync());
-            var login = (LoginViewModel)app.CurrentPage.BindingContext;
-            var mark = app.Mark();
-            app.OnMain(() =>
-            {
-                login.UserName = device;
-                login.JobNum = "1001";
-                login.PassWord = "密码pw1";
-                login.LoginCommand.Execute(null);
-            });
-            app.WaitFor("Page: MainPage", mark);
-            return (MainViewModel)app.CurrentPage.BindingContext;
-        }
-
-        void Until(Func<bool> done)
-        {
-            var until = DateTime.UtcNow.AddSeconds(20);
-            while (!app.OnMain(done))
-            {
-                Assert.True(DateTime.UtcNow < until, "timed out");
-                Thread.Sleep(20);
-            }
-        }
-
-        /// <summary>The view model of the popup on top, once it is a T.</summary>
-        object Popup<T>()
-        {
-            Until(() => PopupNavigation.Instance.PopupStack.LastOrDefault() is T);
-            return app.OnMain(() => PopupNavigation.Instance.PopupStack.Last().BindingContext);
-        }
-
-        /// <summary>The top menu's item (新增分类 "2", 新增知识 "3").</summary>
-        void Menu(MainViewModel main, string id)
-        {
-            Until(() => PopupNavigation.Instance.PopupStack.Count == 0);
-            app.OnMain(() => main.RightTopMenuCommand.Execute(null));
-            var menu = (PopupMenuViewModel)Popup<PopupMenuPage>();
-            app.OnMain(() => menu.ItemTappedMenuCommand.Execute(menu.MenuItems.Single(m => m.MenuID == id)));
+            return app.SignIn(device, device, "1001", "密码pw1");
         }
 
         /// <summary>新增分类, then 新增知识 in it, as the user does on the main page of the type shown.</summary>
         Knowl AddKnowledge(MainViewModel main, string category, string name, string desc)
         {
-            Menu(main, "2");
-            var categNew = (PopupCategNewViewModel)Popup<PopupCategoryNewPage>();
+            app.Menu(main, "2");
+            var categNew = (PopupCategNewViewModel)app.Popup<PopupCategoryNewPage>();
             app.OnMain(() =>
             {
                 categNew.Name = category;
                 categNew.CategoryNewConfirmCommand.Execute(null);
             });
-            Until(() => main.Categorys.Any(c => c.Name == category));
+            app.Until(() => main.Categorys.Any(c => c.Name == category));
 
             var mark = app.Mark();
-            Menu(main, "3");
+            app.Menu(main, "3");
             app.WaitFor("Page: KnowlNewPage", mark);
             var knowlNew = (KnowlNewViewModel)app.CurrentPage.BindingContext;
             mark = app.Mark();
@@ -183,13 +143,13 @@ namespace FentaLia.Tests
             File.Delete(clipboard);
             mark = app.Mark();
             app.OnMain(() => main.KnowlPictureCommand.Execute(knowl));
-            var image = (KnowlImageViewModel)Popup<KnowlImagePage>();
+            var image = (KnowlImageViewModel)app.Popup<KnowlImagePage>();
             app.OnMain(() => image.KnowlImageShareCommand.Execute(null));
             var shared = app.WaitFor("Share: file ", mark).Substring("Share: file ".Length);
             Assert.Equal(File.ReadAllBytes(picture), File.ReadAllBytes(shared));
             Assert.Equal("请在订单页申请电子发票。", File.ReadAllText(clipboard));
             Assert.Equal(2, StoredKnowledge(knowl.UniqueID).UseTime);
-            Until(() => PopupNavigation.Instance.PopupStack.LastOrDefault() is KnowlImagePage);
+            app.Until(() => PopupNavigation.Instance.PopupStack.LastOrDefault() is KnowlImagePage);
             app.OnMain(() => image.KnowlImageBackCommand.Execute(null));
         }
 
@@ -216,9 +176,9 @@ namespace FentaLia.Tests
 
             var category = app.OnMain(() => main.Categorys.Single());
             app.OnMain(() => main.LongClickedCategoryCommand.Execute(category));
-            var longMenu = (CateLongMenuViewModel)Popup<CateLongMenu>();
+            var longMenu = (CateLongMenuViewModel)app.Popup<CateLongMenu>();
             app.OnMain(() => longMenu.CateMenuItemTapCommand.Execute(longMenu.CateMenuItems.Single(m => m.ItemName == "编辑")));
-            var categEdit = (PopupCategEditViewModel)Popup<PopupCategoryEditPage>();
+            var categEdit = (PopupCategEditViewModel)app.Popup<PopupCategoryEditPage>();
             app.OnMain(() =>
             {
                 categEdit.Name = "客户服务";
@@ -230,15 +190,15 @@ namespace FentaLia.Tests
             mark = app.Mark();
             app.OnMain(() => main.DeleteKnowlCommand.Execute(knowl));
             app.WaitFor("Alert: 提示 | 您确认要删除此条知识吗?", mark);
-            Until(() => main.Knowls.Count == 0);
+            app.Until(() => main.Knowls.Count == 0);
             Assert.Null(StoredKnowledge(knowl.UniqueID));
             Assert.True(main.IsEmptyVisible);
 
-            Until(() => PopupNavigation.Instance.PopupStack.Count == 0);
+            app.Until(() => PopupNavigation.Instance.PopupStack.Count == 0);
             app.OnMain(() => main.LongClickedCategoryCommand.Execute(category));
-            longMenu = (CateLongMenuViewModel)Popup<CateLongMenu>();
+            longMenu = (CateLongMenuViewModel)app.Popup<CateLongMenu>();
             app.OnMain(() => longMenu.CateMenuItemTapCommand.Execute(longMenu.CateMenuItems.Single(m => m.ItemName == "删除")));
-            Until(() => main.Categorys.Count == 0);
+            app.Until(() => main.Categorys.Count == 0);
             using (var db = LocalDb())
                 Assert.Equal(0, db.ExecuteScalar<int>("select count(*) from category where unique_id=?", category.UniqueID));
             Assert.True(main.IsCategoryNoData);

@@ -1,13 +1,11 @@
 using System;
 using System.Linq;
-using System.Threading;
 using Com.Tencent.MM.Opensdk.Openapi;
 using FentaLia.AppClass;
 using FentaLia.Models;
 using FentaLia.ViewModels;
 using FentaLia.Views;
 using FentaLiaServer;
-using Rg.Plugins.Popup.Services;
 using Xamarin.Forms;
 using Xunit;
 
@@ -32,40 +30,15 @@ namespace FentaLia.Tests
         MyViewModel SignInToMyPage(string device, DateTime expire)
         {
             app.CreateAccount(device, "密码pw1", "13900000000", ("1001", "1", expire));
-            app.Start(device);
-            // a phone of its own shows no popup left over from another test's phone
-            app.OnMain(() => PopupNavigation.Instance.PopAllAsync());
-            var login = (LoginViewModel)app.CurrentPage.BindingContext;
-            var mark = app.Mark();
-            app.OnMain(() =>
-            {
-                login.UserName = device;
-                login.JobNum = "1001";
-                login.PassWord = "密码pw1";
-                login.LoginCommand.Execute(null);
-            });
-            app.WaitFor("Page: MainPage", mark);
-            mark = app.Mark();
-            app.OnMain(() =>
-            {
-                var tabs = ((Shell)Application.Current.MainPage).CurrentItem;
-                tabs.CurrentItem = tabs.Items.Single(t => t.Title == "我的");
-            });
-            app.WaitFor("Page: MyPage", mark);
-            return (MyViewModel)app.CurrentPage.BindingContext;
+            app.SignIn(device, device, "1001", "密码pw1");
+            return (MyViewModel)app.OpenTab("我的");
         }
 
         /// <summary>My page → 续费 → the pay menu: pay way (1 微信, 2 支付宝), term (1 一个月, 2 一年), 确认支付.</summary>
         void Pay(MyViewModel my, string payWay, string payLimit)
         {
             app.OnMain(() => my.RenewalCurrentJobNumCommand.Execute(null));
-            var until = DateTime.UtcNow.AddSeconds(20);
-            while (!app.OnMain(() => PopupNavigation.Instance.PopupStack.LastOrDefault() is PayMenuPage))
-            {
-                Assert.True(DateTime.UtcNow < until, "no pay menu");
-                Thread.Sleep(20);
-            }
-            var menu = app.OnMain(() => (PayMenuViewModel)PopupNavigation.Instance.PopupStack.Last().BindingContext);
+            var menu = (PayMenuViewModel)app.Popup<PayMenuPage>();
             app.OnMain(() =>
             {
                 menu.PayWaySelectCommand.Execute(menu.PayWayItems.Single(w => w.ID == payWay));

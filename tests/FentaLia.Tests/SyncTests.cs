@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using FentaLia.AppClass;
 using FentaLia.Models;
 using FentaLia.ViewModels;
@@ -24,39 +23,9 @@ namespace FentaLia.Tests
             this.app = app;
         }
 
-        /// <summary>Starts the device and signs in on its login page (or is signed in by its saved login); returns the main page's view model.</summary>
-        MainViewModel SignIn(string device, string user, string job, string password)
-        {
-            var mark = app.Mark();
-            app.Start(device);
-            if (app.CurrentPage is LoginPage page)
-            {
-                var login = (LoginViewModel)page.BindingContext;
-                app.OnMain(() =>
-                {
-                    login.UserName = user;
-                    login.JobNum = job;
-                    login.PassWord = password;
-                    login.LoginCommand.Execute(null);
-                });
-            }
-            app.WaitFor("Page: MainPage", mark);
-            return (MainViewModel)app.CurrentPage.BindingContext;
-        }
-
-        /// <summary>Opens the main page's top-right menu and taps the item with the id; returns the mark taken before the tap.</summary>
-        int Menu(MainViewModel main, string id)
-        {
-            app.OnMain(() => main.RightTopMenuCommand.Execute(null));
-            var menu = (PopupMenuViewModel)PopupNavigation.Instance.PopupStack.Last().BindingContext;
-            var mark = app.Mark();
-            app.OnMain(() => menu.ItemTappedMenuCommand.Execute(menu.MenuItems.Single(m => m.MenuID == id)));
-            return mark;
-        }
-
         void Sync(MainViewModel main)
         {
-            var mark = Menu(main, "1");
+            var mark = app.Menu(main, "1");
             app.WaitFor("Loading: 同步中", mark);
             app.WaitFor("Loading hidden", mark, 60);
             app.OnMain(() => { });
@@ -64,9 +33,9 @@ namespace FentaLia.Tests
 
         void NewCategory(MainViewModel main, string name)
         {
-            var mark = Menu(main, "2");
+            var mark = app.Menu(main, "2");
             app.WaitFor("Popup: PopupCategoryNewPage", mark);
-            var vm = (PopupCategNewViewModel)PopupNavigation.Instance.PopupStack.Last().BindingContext;
+            var vm = (PopupCategNewViewModel)app.Popup<PopupCategoryNewPage>();
             app.OnMain(() =>
             {
                 vm.Name = name;
@@ -74,13 +43,13 @@ namespace FentaLia.Tests
             });
             Assert.Contains(main.Categorys, c => c.Name == name);
             // 提示弹窗 600 ms 后关闭最上层弹窗; 等它关掉再点下一个菜单
-            Until(() => PopupNavigation.Instance.PopupStack.Count == 0);
+            app.Until(() => PopupNavigation.Instance.PopupStack.Count == 0);
         }
 
         /// <summary>New knowledge through the menu's KnowlNewPage; the photo (if any) is what the picker returns.</summary>
         void NewKnowledge(MainViewModel main, string name, string desc, string category, string photo = null)
         {
-            var mark = Menu(main, "3");
+            var mark = app.Menu(main, "3");
             app.WaitFor("Page: KnowlNewPage", mark);
             var knowl = (KnowlNewViewModel)app.CurrentPage.BindingContext;
             Environment.SetEnvironmentVariable("FENTALIA_PICK_PHOTO", photo);
@@ -102,16 +71,6 @@ namespace FentaLia.Tests
             app.WaitFor("Toast: 新增成功", mark);
         }
 
-        static void Until(Func<bool> condition)
-        {
-            var until = DateTime.UtcNow.AddSeconds(20);
-            while (!condition())
-            {
-                Assert.True(DateTime.UtcNow < until, "timed out");
-                Thread.Sleep(20);
-            }
-        }
-
         SQLiteConnection LocalDb(string device) =>
             new SQLiteConnection(Path.Combine(app.Root, device, "Documents", "kfxzsdbapp.db3"));
 
@@ -119,7 +78,7 @@ namespace FentaLia.Tests
         public void Sync_uploads_new_categories_and_knowledge_and_a_second_device_downloads_them()
         {
             app.CreateAccount("tongbu", "tb123", "13900000101", ("1001", "1", DateTime.Now.AddDays(30)));
-            var main = SignIn("sync-a", "tongbu", "1001", "tb123");
+            var main = app.SignIn("sync-a", "tongbu", "1001", "tb123");
 
             NewCategory(main, "售后问题");
             var photo = Path.Combine(app.Root, "退货单.png");
@@ -145,7 +104,7 @@ namespace FentaLia.Tests
             }
 
             // 第二台设备登录同一工号, 同步后本地库和主页列表都有这些数据
-            var other = SignIn("sync-b", "tongbu", "1001", "tb123");
+            var other = app.SignIn("sync-b", "tongbu", "1001", "tb123");
             Assert.Empty(other.Categorys);
             Sync(other);
 
@@ -165,13 +124,13 @@ namespace FentaLia.Tests
         public void A_delete_flags_the_server_row_and_the_other_device_drops_it_at_its_next_sync()
         {
             app.CreateAccount("shanchu", "sc123", "13900000102", ("1001", "1", DateTime.Now.AddDays(30)));
-            var main = SignIn("del-a", "shanchu", "1001", "sc123");
+            var main = app.SignIn("del-a", "shanchu", "1001", "sc123");
             NewCategory(main, "常见问题");
             NewCategory(main, "临时分类");
             NewKnowledge(main, "发票开具", "在订单页申请电子发票。", "常见问题");
             NewKnowledge(main, "物流查询", "在我的订单里查看物流。", "常见问题");
             Sync(main);
-            var other = SignIn("del-b", "shanchu", "1001", "sc123");
+            var other = app.SignIn("del-b", "shanchu", "1001", "sc123");
             Sync(other);
             Assert.Equal(2, other.Knowls.Count);
             // 服务器上两个月前已标记删除的记录, 同步时清除
@@ -180,23 +139,23 @@ namespace FentaLia.Tests
 
             // 删除的时间戳晚于第二台设备的下载时间 (按秒比较)
             var synced = DateTime.Now.ToString(Store.TimeFormat);
-            Until(() => DateTime.Now.ToString(Store.TimeFormat) != synced);
-            main = SignIn("del-a", "shanchu", "1001", "sc123");
+            app.Until(() => DateTime.Now.ToString(Store.TimeFormat) != synced);
+            main = app.SignIn("del-a", "shanchu", "1001", "sc123");
             var mark = app.Mark();
             app.OnMain(() => main.DeleteKnowlCommand.Execute(main.Knowls.Single(k => k.Name == "物流查询")));
             app.WaitFor("Alert: 提示 | 您确认要删除此条知识吗?", mark);
             app.OnMain(() => main.LongClickedCategoryCommand.Execute(main.Categorys.Single(c => c.Name == "临时分类")));
-            var menu = (CateLongMenuViewModel)PopupNavigation.Instance.PopupStack.Last().BindingContext;
+            var menu = (CateLongMenuViewModel)app.Popup<CateLongMenu>();
             app.OnMain(() => menu.CateMenuItemTapCommand.Execute(menu.CateMenuItems.Single(m => m.ItemName == "删除")));
             app.WaitFor("Alert: 提示 | 此分类下所有知识将被一起删除", mark);
             var store = app.Server.Store;
-            Until(() => store.Scalar("select oper_flag from category where name='临时分类'") == "1");
+            app.Until(() => store.Scalar("select oper_flag from category where name='临时分类'") == "1");
             Assert.Equal(new[] { "物流查询|1", "发票开具|0" },
                 store.Rows("select name, oper_flag from knowledge where user_name='shanchu' order by oper_flag desc").Select(r => r[0] + "|" + r[1]));
 
             Sync(main);
             Assert.Equal(0, int.Parse(store.Scalar("select count(0) from category where unique_id='old-1'")));
-            other = SignIn("del-b", "shanchu", "1001", "sc123");
+            other = app.SignIn("del-b", "shanchu", "1001", "sc123");
             Sync(other);
             using (var db = LocalDb("del-b"))
             {
@@ -212,14 +171,14 @@ namespace FentaLia.Tests
         {
             app.CreateAccount("dengji", "dj123", "13900000103",
                 ("1001", "1", DateTime.Now.AddDays(30)), ("2001", "0", DateTime.Now.AddDays(30)));
-            var manager = SignIn("grade-m", "dengji", "1001", "dj123");
+            var manager = app.SignIn("grade-m", "dengji", "1001", "dj123");
             NewCategory(manager, "公共话术");
             app.OnMain(() => manager.LoadTypeKnowlCommand.Execute(manager.TypeItems[1]));
             NewCategory(manager, "管理备忘");
             Sync(manager);
 
-            var clerk = SignIn("grade-o", "dengji", "2001", "dj123");
-            var mark = Menu(clerk, "2");
+            var clerk = app.SignIn("grade-o", "dengji", "2001", "dj123");
+            var mark = app.Menu(clerk, "2");
             app.WaitFor("Toast: 此功能需管理员权限", mark);
             // 本地已有的公共分类 (如同新增分类时那样写入)
             app.OnMain(() => new SQliteDatabase().NewCategoryData(new Category
@@ -243,9 +202,9 @@ namespace FentaLia.Tests
             app.Server.Store.SetParam("SynSwitch", "0");
             try
             {
-                var main = SignIn("switch-off", "guanbi", "1001", "gb123");
+                var main = app.SignIn("switch-off", "guanbi", "1001", "gb123");
                 NewCategory(main, "不同步分类");
-                var mark = Menu(main, "1");
+                var mark = app.Menu(main, "1");
                 app.WaitFor("Toast: 同步功能暂时无法使用", mark);
                 app.OnMain(() => { });
                 Assert.DoesNotContain(app.Lines(mark), l => l.StartsWith("Loading:", StringComparison.Ordinal));

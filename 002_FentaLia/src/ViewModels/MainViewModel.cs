@@ -383,6 +383,7 @@ namespace FentaLia.ViewModels
                          CvTypeTabMargin = new Thickness(0, 0, 60, 0);
                      }
                  }
+                 LoadKnowlDataCollection(Global.TypeID, Global.TakeCount);
              });
             // PopupCategoryNewPage中启用，新建分类更新分类列表显示
             MessagingCenter.Subscribe<PopupCategoryNewPage>(this, Global.NewShowCategList, (sender) =>

@@ -33,13 +33,6 @@ namespace Rg.Plugins.Popup.Pages
             return false;
         }
 
-        // A tap on the background around the content (there is no screen here, so a test calls this).
-        public void SendBackgroundClick()
-        {
-            if (OnBackgroundClicked())
-                PopupNavigation.Stack.Remove(this);
-        }
-
         internal void SendAppearingAnimationBegin()
         {
             OnAppearingAnimationBegin();
