@@ -203,5 +203,43 @@ namespace FentaLia.Tests
                 Assert.Equal(0, db.ExecuteScalar<int>("select count(*) from category where unique_id=?", category.UniqueID));
             Assert.True(main.IsCategoryNoData);
         }
+
+        [Fact]
+        public void Moving_knowledge_between_public_and_private_changes_its_type_and_its_list()
+        {
+            var main = SignIn("knowl-move");
+            var knowl = AddKnowledge(main, "售后服务", "退货流程", "七天内可申请退货。");
+
+            app.OnMain(() => main.MoveToSwitchCommand.Execute(knowl));
+            Assert.Equal(2, StoredKnowledge(knowl.UniqueID).TypeID);
+            Assert.Empty(main.Knowls);
+            Assert.True(main.IsEmptyVisible);
+
+            app.OnMain(() => main.LoadTypeKnowlCommand.Execute(main.TypeItems[1]));
+            var moved = app.OnMain(() => main.Knowls.Single());
+            Assert.Equal((knowl.UniqueID, "退货流程", "移入公共"), (moved.UniqueID, moved.Name, moved.MoveToSwitchText));
+
+            app.OnMain(() => main.MoveToSwitchCommand.Execute(moved));
+            Assert.Equal(1, StoredKnowledge(knowl.UniqueID).TypeID);
+            Assert.Empty(main.Knowls);
+            app.OnMain(() => main.LoadTypeKnowlCommand.Execute(main.TypeItems[0]));
+            Assert.Equal(new[] { knowl.UniqueID }, app.OnMain(() => main.Knowls.Select(k => k.UniqueID).ToArray()));
+        }
+
+        [Fact]
+        public void Choosing_a_category_shows_only_its_knowledge_and_the_active_tab_shows_all_again()
+        {
+            var main = SignIn("knowl-categ");
+            var returns = AddKnowledge(main, "售后服务", "退货流程", "七天内可申请退货。");
+            var parcel = AddKnowledge(main, "物流查询", "快递单号", "在订单详情页查看快递单号。");
+
+            var category = app.OnMain(() => main.Categorys.Single(c => c.Name == "物流查询"));
+            app.OnMain(() => main.ClickedCategoryCommand.Execute(category));
+            Assert.Equal(new[] { parcel.UniqueID }, app.OnMain(() => main.Knowls.Select(k => k.UniqueID).ToArray()));
+
+            app.OnMain(() => main.LoadTypeKnowlCommand.Execute(main.TypeItems[0]));
+            Assert.Equal(new[] { returns.UniqueID, parcel.UniqueID }.OrderBy(u => u),
+                app.OnMain(() => main.Knowls.Select(k => k.UniqueID).OrderBy(u => u).ToArray()));
+        }
     }
 }

@@ -176,5 +176,41 @@ namespace FentaLia.Tests
             Assert.Equal(expired.ToString("yyyy-MM-dd"), self.ExpireTime);
             Assert.Equal(new[] { ("1001", expired.ToString("yyyy-MM-dd")) }, self.RenewalJobNums.Select(j => (j.JobNum, j.ExpireTime)).ToArray());
         }
+
+        [Fact]
+        public void A_manager_renews_another_job_number_of_the_account_from_the_renewal_list()
+        {
+            var expire = DateTime.Today.AddDays(40);
+            var other = DateTime.Today.AddDays(5);
+            app.CreateAccount("renew-list", "密码pw1", "13600000000", ("1001", "1", expire), ("1002", "0", other));
+            app.SignIn("renew-list", "renew-list", "1001", "密码pw1");
+            var my = (MyViewModel)app.OpenTab("我的");
+
+            var mark = app.Mark();
+            app.OnMain(() => my.MyItemTapCommand.Execute(my.MyItems.Single(i => i.ItemName == "工号续费")));
+            app.WaitFor("Page: JobNumRenewalPage", mark);
+            var renewal = (JobNumRenewalViewModel)app.CurrentPage.BindingContext;
+            Assert.Equal(new[] { ("1001", expire.ToString("yyyy-MM-dd")), ("1002", other.ToString("yyyy-MM-dd")) },
+                renewal.JobNums.Select(j => (j.JobNum, j.ExpireTime)).ToArray());
+
+            app.OnMain(() => renewal.RenewalJobNumCommand.Execute(renewal.JobNums.Single(j => j.JobNum == "1002")));
+            var menu = (PayMenuViewModel)app.Popup<PayMenuPage>();
+            Assert.Equal(("工号：1002", "2"), (menu.JobNum, Global.CurrentPayPage));
+            mark = app.Mark();
+            app.OnMain(() =>
+            {
+                menu.PayWaySelectCommand.Execute(menu.PayWayItems.Single(w => w.ID == "2"));
+                menu.PayLimitSelectCommand.Execute(menu.PayLimitItems.Single(l => l.ID == "1"));
+                menu.PayMenuItemTapCommand.Execute(menu.PayMenuItems.Single(i => i.ItemName == "确认支付"));
+            });
+            app.WaitFor("TextView tvPayPrompt: 用户中途取消", mark);
+
+            var orders = app.Server.Store.Rows("select job_num, pay_way, pay_limit, status from pay_order where user_name=@u", "@u", "renew-list")
+                .Select(r => (r[0], r[1], r[2], r[3])).ToArray();
+            Assert.NotEmpty(orders);
+            Assert.All(orders, o => Assert.Equal(("1002", "2", "1", "0"), o));
+            Assert.Equal(other.ToString(Store.TimeFormat),
+                app.Server.Store.Scalar("select expire_time from job_number where user_name=@u and job_number='1002'", "@u", "renew-list"));
+        }
     }
 }
