@@ -255,21 +255,64 @@ namespace FentaLia.Tests
             Assert.Equal(new[] { "1001", "1002" }, app.Server.Store.Rows("select job_number from job_number where user_name='wangfang' order by job_number").Select(r => r[0]));
         }
 
-        [Fact]
-        public void A_manager_sets_a_job_numbers_password_and_changes_the_own_one()
+        /// <summary>
+        /// An account with 1001 (manager) and 1002 whose manage_limit "0" opens 工号管理 without asking the
+        /// password again: signed in as 1001 on the device, on 工号管理.
+        /// </summary>
+        (MyViewModel my, JobNumManageViewModel manage) OpenJobNumManage(string device, string user, string tel)
         {
-            app.CreateAccount("lina", "pw123456", "13900000006", ("1001", "1", DateTime.Now.AddDays(30)), ("1002", "0", DateTime.Now.AddDays(30)));
-            app.Server.Store.Exec("update users set manage_limit='0' where user_name='lina'");
-            app.SignIn("change-pw", "lina", "1001", "pw123456");
-
-            // manage_limit "0": 工号管理 opens without asking the password again
+            app.CreateAccount(user, "pw123456", tel, ("1001", "1", DateTime.Now.AddDays(30)), ("1002", "0", DateTime.Now.AddDays(30)));
+            app.Server.Store.Exec("update users set manage_limit='0' where user_name=@u", "@u", user);
+            app.SignIn(device, user, "1001", "pw123456");
             var mark = app.Mark();
             var my = (MyViewModel)app.OpenTab("我的");
             app.OnMain(() => my.MyItemTapCommand.Execute(my.MyItems[1]));
             app.WaitFor("Page: JobNumManagePage", mark);
             Assert.DoesNotContain("Popup: PopupAuthPage", app.Lines(mark));
-            var manage = (JobNumManageViewModel)app.CurrentPage.BindingContext;
+            return (my, (JobNumManageViewModel)app.CurrentPage.BindingContext);
+        }
 
+        [Fact]
+        public void An_edited_role_stays_on_the_row_so_a_later_remark_edit_keeps_it()
+        {
+            var (_, manage) = OpenJobNumManage("job-edit", "zhaolei", "13900000008");
+
+            JobNumEditViewModel Edit()
+            {
+                var at = app.Mark();
+                app.OnMain(() => manage.JobNumEditCommand.Execute(manage.JobNums[1]));
+                app.WaitFor("Page: JobNumEditPage", at);
+                return (JobNumEditViewModel)app.CurrentPage.BindingContext;
+            }
+            var edit = Edit();
+            var mark = app.Mark();
+            app.OnMain(() =>
+            {
+                edit.IsCheckedManager = true;
+                edit.IsCheckedOperator = false;
+                edit.SaveJobNumCommand.Execute(null);
+            });
+            app.WaitFor("Toast: 修改成功", mark);
+
+            edit = Edit();
+            Assert.True(edit.IsCheckedManager);
+            mark = app.Mark();
+            app.OnMain(() =>
+            {
+                edit.Remark = "组长";
+                edit.SaveJobNumCommand.Execute(null);
+            });
+            app.WaitFor("Toast: 修改成功", mark);
+            Assert.Equal(new[] { "组长", "1" },
+                app.Server.Store.Rows("select remark, limits from job_number where user_name='zhaolei' and job_number='1002'").Single());
+        }
+
+        [Fact]
+        public void A_manager_sets_a_job_numbers_password_and_changes_the_own_one()
+        {
+            var (my, manage) = OpenJobNumManage("change-pw", "lina", "13900000006");
+
+            var mark = app.Mark();
             app.OnMain(() => manage.ChangePassWordCommand.Execute(manage.JobNums[1]));
             app.WaitFor("Page: ChangeJobNumPWPage", mark);
             var jobPw = (ChangeJobNumPWViewModel)app.CurrentPage.BindingContext;

@@ -7,6 +7,7 @@ using FentaLia.ViewModels;
 using FentaLia.Views;
 using Rg.Plugins.Popup.Services;
 using SQLite;
+using Xamarin.Forms;
 using Xunit;
 
 namespace FentaLia.Tests
@@ -202,6 +203,106 @@ namespace FentaLia.Tests
             using (var db = LocalDb())
                 Assert.Equal(0, db.ExecuteScalar<int>("select count(*) from category where unique_id=?", category.UniqueID));
             Assert.True(main.IsCategoryNoData);
+        }
+
+        [Fact]
+        public void An_edited_row_keeps_its_new_picture_and_category()
+        {
+            var main = SignIn("knowl-edit-pic");
+            var knowl = AddKnowledge(main, "售后服务", "退货流程", "七天内可申请退货。");
+            AddKnowledge(main, "物流查询", "快递单号", "在订单详情页查看快递单号。");
+            var picture = Path.Combine(app.Root, "knowl-edit-pic", "退货单.png");
+            File.WriteAllBytes(picture, new byte[] { 0x89, 0x50, 0x4E, 0x47, 4, 5, 6 });
+
+            KnowlEditViewModel Edit()
+            {
+                var at = app.Mark();
+                app.OnMain(() => main.EditKnowlCommand.Execute(knowl));
+                app.WaitFor("Page: KnowlEditPage", at);
+                return (KnowlEditViewModel)app.CurrentPage.BindingContext;
+            }
+            var edit = Edit();
+            var mark = app.Mark();
+            Environment.SetEnvironmentVariable("FENTALIA_PICK_PHOTO", picture);
+            try
+            {
+                app.OnMain(() =>
+                {
+                    edit.SelectKnowlPicCommand.Execute(null);
+                    edit.SelectedCategChangedCommand.Execute(edit.Categorys.Single(c => c.Name == "物流查询"));
+                    edit.SaveKnowlCommand.Execute(null);
+                });
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("FENTALIA_PICK_PHOTO", null);
+            }
+            app.WaitFor("Toast: 修改成功", mark);
+
+            app.OnMain(() => main.KnowlPictureCommand.Execute(knowl));
+            var image = (KnowlImageViewModel)app.Popup<KnowlImagePage>();
+            Assert.Equal(File.ReadAllBytes(picture), File.ReadAllBytes(((FileImageSource)image.ImgSource).File));
+            app.OnMain(() => image.KnowlImageBackCommand.Execute(null));
+            app.Until(() => PopupNavigation.Instance.PopupStack.Count == 0);
+            Assert.Equal("物流查询", Edit().CategSelectedItem.Name);
+        }
+
+        [Fact]
+        public void Deleting_a_category_with_its_knowledge_while_none_is_chosen_drops_its_rows_from_the_list()
+        {
+            var main = SignIn("knowl-del-categ");
+            AddKnowledge(main, "售后服务", "退货流程", "七天内可申请退货。");
+            var parcel = AddKnowledge(main, "物流查询", "快递单号", "在订单详情页查看快递单号。");
+
+            app.Until(() => PopupNavigation.Instance.PopupStack.Count == 0);
+            app.OnMain(() => main.LongClickedCategoryCommand.Execute(main.Categorys.Single(c => c.Name == "售后服务")));
+            var longMenu = (CateLongMenuViewModel)app.Popup<CateLongMenu>();
+            var mark = app.Mark();
+            app.OnMain(() => longMenu.CateMenuItemTapCommand.Execute(longMenu.CateMenuItems.Single(m => m.ItemName == "删除")));
+            app.WaitFor("Alert: 提示 | 此分类下所有知识将被一起删除", mark);
+            app.Until(() => main.Categorys.Count == 1);
+            Assert.Equal(new[] { parcel.UniqueID }, app.OnMain(() => main.Knowls.Select(k => k.UniqueID).ToArray()));
+        }
+
+        [Fact]
+        public void In_load_mode_a_new_item_neither_hides_a_stored_row_nor_shows_twice_after_load_more()
+        {
+            var main = SignIn("knowl-more");
+            var first = AddKnowledge(main, "售后服务", "条目00", "说明00");
+            app.OnMain(() =>
+            {
+                var db = new SQliteDatabase();
+                for (int i = 1; i < 30; i++)
+                {
+                    db.NewKnowledgeData(new Knowledge
+                    {
+                        UniqueID = Guid.NewGuid().ToString("N"), Name = "条目" + i.ToString("00"), DataDesc = "说明", CategoryUniqueID = first.CategoryUniqueID,
+                        UserName = "knowl-more", JobNum = "1001", TypeID = 1, CreateTime = "2026-01-01 00:00:00", UpdateTime = "2026-01-01 00:00:00",
+                    });
+                }
+            });
+
+            // 设置: 默认加载数据20条 on, 本地顺序
+            var my = (MyViewModel)app.OpenTab("我的");
+            var mark = app.Mark();
+            app.OnMain(() => my.MyItemTapCommand.Execute(my.MyItems.Single(i => i.ItemName == "设置")));
+            app.WaitFor("Page: SettingsPage", mark);
+            var page = (SettingsPage)app.CurrentPage;
+            app.OnMain(() =>
+            {
+                page.FindByName<Switch>("switchDefaultLoad").IsToggled = true;
+                ((SettingsViewModel)page.BindingContext).CheckedChangedSortCommand.Execute(page.FindByName<RadioButton>("rbAsc"));
+                return Shell.Current.Navigation.PopAsync();
+            });
+            app.OpenTab("知识库");
+            Assert.Equal(20, app.OnMain(() => main.Knowls.Count));
+
+            AddKnowledge(main, "新分类", "新条目", "新说明");
+            app.OnMain(() => main.LoadMoreKnowlsCommand.Execute(null));
+            app.Until(() => !main.IsBusy);
+            using var local = LocalDb();
+            Assert.Equal(local.Query<Knowledge>("select * from knowledge").Select(k => k.UniqueID).OrderBy(u => u),
+                app.OnMain(() => main.Knowls.Select(k => k.UniqueID).OrderBy(u => u).ToArray()));
         }
 
         [Fact]

@@ -180,6 +180,7 @@ namespace FentaLia.ViewModels
                 // OperFlag and LimitName are set here so the list row can show the change without
                 // reloading.
                 jobNumItem.OperFlag = true;
+                jobNumItem.Limits = limit;
                 jobNumItem.LimitName = limitName;
                 UserToast.XFToast(result);
             }

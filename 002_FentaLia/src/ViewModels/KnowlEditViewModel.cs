@@ -299,6 +299,7 @@ namespace FentaLia.ViewModels
 
             knowl.Name = Name;
             knowl.DataDesc = dataDesc;
+            knowl.CategoryUniqueID = CategoryUniqueID;
             knowl.OperFlag = true;
 
             // Picture fields on the Knowl change only when the picture was picked or cleared.
@@ -308,11 +309,15 @@ namespace FentaLia.ViewModels
                 {
                     knowl.ImgSource = "no_pic.png";                    
                     knowl.IsKnowlPic = false;
+                    knowl.Pic = null;
+                    knowl.ExtName = "";
                 }
                 else
                 {
                     knowl.ImgSource = PicPath;                    
                     knowl.IsKnowlPic = true;
+                    knowl.Pic = BytePic;
+                    knowl.ExtName = ExtName;
                 }
             }
             

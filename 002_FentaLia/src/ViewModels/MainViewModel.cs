@@ -3,6 +3,7 @@ using Syncfusion.ListView.XForms;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using System.Windows.Input;
@@ -424,6 +425,10 @@ namespace FentaLia.ViewModels
                         }
                     }
                 }
+                else
+                {
+                    LoadKnowlDataCollection(Global.TypeID, Global.TakeCount);
+                }
             });
             // KnowlNewPage中启用，新建知识，更新知识列表显示
             MessagingCenter.Subscribe<KnowlNewPage>(this, Global.ShowKnowlList, (sender) =>
@@ -741,8 +746,9 @@ namespace FentaLia.ViewModels
         }
 
         /// <summary>
-        /// Appends the next page of 10 using the current list length as the offset, so with 20
-        /// loaded the query starts at row 20. Any exception is swallowed and leaves the list as it
+        /// Appends the next 10 stored rows not yet in the list: the query takes the first
+        /// Knowls.Count + 10 rows, so an item added to the list by KnowlNewPage neither hides a
+        /// stored row nor shows twice. Any exception is swallowed and leaves the list as it
         /// was; IsBusy is cleared either way.
         /// </summary>
         async void OnLoadMoreKnowlsCommand()
@@ -777,20 +783,23 @@ namespace FentaLia.ViewModels
                     {
                         defaultSort = Global.DefaultSort;
                     }
-                    knowls2 = dbSqlite.QueryKnowledges(Global.TypeID, defaultSort, Knowls.Count,
-                                                         10, currentCategUniqueID);
+                    knowls2 = dbSqlite.QueryKnowledges(Global.TypeID, defaultSort, 0,
+                                                         Knowls.Count + 10, currentCategUniqueID);
                 }
                 else
                 {
-                    knowls2 = dbSqlite.QueryKnowledges(Global.TypeID, Global.DefaultSort, Knowls.Count,
-                                                         10, null);
+                    knowls2 = dbSqlite.QueryKnowledges(Global.TypeID, Global.DefaultSort, 0,
+                                                         Knowls.Count + 10, null);
                 }
 
                 if (knowls2.Count > 0)
                 {
                     for (int i = 0; i < knowls2.Count; i++)
                     {
-                        Knowls.Add(knowls2[i]);
+                        if (!Knowls.Any(k => k.UniqueID == knowls2[i].UniqueID))
+                        {
+                            Knowls.Add(knowls2[i]);
+                        }
                     }
                 }
             }
