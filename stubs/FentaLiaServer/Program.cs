@@ -18,7 +18,7 @@ namespace FentaLiaServer
         public static void Main(string[] args)
         {
             var server = ServerHost.Start(args);
-            Console.WriteLine($"FentaLiaServer: {server.Url}  store {server.Store.Path}  sql 127.0.0.1,{server.Settings.SqlPort}");
+            Console.WriteLine($"FentaLiaServer: {server.Url}  store {server.Store.Path}  sql 127.0.0.1,{server.Settings.SqlPort} on {server.SyncStore.Path}");
             server.App.WaitForShutdown();
             server.DisposeAsync().AsTask().Wait();
         }
@@ -75,15 +75,16 @@ namespace FentaLiaServer
         }
     }
 
-    /// <summary>A started server: the web app, its store and the TDS listener. DisposeAsync stops both.</summary>
+    /// <summary>A started server: the web app, its store and the TDS listener on its own database. DisposeAsync stops both.</summary>
     public sealed class RunningServer : IAsyncDisposable
     {
         readonly Action stopSql;
 
-        internal RunningServer(WebApplication app, Store store, Settings settings, Action stopSql)
+        internal RunningServer(WebApplication app, Store store, Store syncStore, Settings settings, Action stopSql)
         {
             App = app;
             Store = store;
+            SyncStore = syncStore;
             Settings = settings;
             this.stopSql = stopSql;
             Url = app.Services.GetRequiredService<IServer>().Features.Get<IServerAddressesFeature>().Addresses.First();
@@ -91,6 +92,8 @@ namespace FentaLiaServer
 
         public WebApplication App { get; }
         public Store Store { get; }
+        /// <summary>The account's SQL Server database (category, knowledge), the only one the TDS listener reaches.</summary>
+        public Store SyncStore { get; }
         public Settings Settings { get; }
         /// <summary>The base URL to put in Global.PostMainURL, e.g. http://127.0.0.1:5080.</summary>
         public string Url { get; }
@@ -132,10 +135,11 @@ namespace FentaLiaServer
             Endpoints.Map(app, store, settings);
             app.Start();
 
-            // The account's SQL Server for the sync (TDS listener), on the same SQLite store.
-            var sql = new FentaLiaServer.Tds.TdsListener(store.Path, settings.SqlPort, settings.SqlUser, settings.SqlPassword);
+            // The account's SQL Server for the sync (TDS listener), on a SQLite file of its own beside the store.
+            var syncStore = new Store(store.Path + ".sync.db3");
+            var sql = new FentaLiaServer.Tds.TdsListener(syncStore.Path, settings.SqlPort, settings.SqlUser, settings.SqlPassword);
             sql.Start();
-            return new RunningServer(app, store, settings, sql.Stop);
+            return new RunningServer(app, store, syncStore, settings, sql.Stop);
         }
     }
 }

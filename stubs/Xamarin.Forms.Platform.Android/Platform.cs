@@ -124,8 +124,8 @@ namespace Xamarin.Forms.Platform.Android
             if (page == null)
                 return;
             Console.WriteLine(string.IsNullOrEmpty(page.Title) ? "Page: " + page.GetType().Name : "Page: " + page.GetType().Name + " | " + page.Title);
-            Render(root);
-            Render(page);
+            Render(root, context);
+            Render(page, context);
             root.SendAppearing();
             page.SendAppearing();
         }
@@ -168,18 +168,25 @@ namespace Xamarin.Forms.Platform.Android
             }
         }
 
+        // as Forms' Platform.CreateRendererWithContext: renders an element shown outside the application's pages (a popup)
+        public static IVisualElementRenderer CreateRendererWithContext(VisualElement element, Context context)
+        {
+            Render(element, context);
+            return GetRenderer(element);
+        }
+
         // creates the renderers of the page's elements, and of elements added to it later
-        void Render(Page page)
+        static void Render(VisualElement page, Context context)
         {
             if (GetRenderer(page) != null)
                 return;
-            RenderElement(page);
+            RenderElement(page, context);
             foreach (var element in ((IElementController)page).Descendants())
-                RenderElement(element);
-            page.DescendantAdded += (sender, e) => RenderElement(e.Element);
+                RenderElement(element, context);
+            page.DescendantAdded += (sender, e) => RenderElement(e.Element, context);
         }
 
-        void RenderElement(Element element)
+        static void RenderElement(Element element, Context context)
         {
             if (!(element is VisualElement visualElement) || GetRenderer(visualElement) != null)
                 return;

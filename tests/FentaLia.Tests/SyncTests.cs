@@ -88,7 +88,7 @@ namespace FentaLia.Tests
 
             Sync(main);
 
-            var store = app.Server.Store;
+            var store = app.Server.SyncStore;
             Assert.Equal(new[] { "售后问题", "1001", "1", "0" },
                 store.Rows("select name, job_num, type_id, oper_flag from category where user_name='tongbu'").Single());
             var row = store.Rows("select name, data_desc, ext_name, type_id from knowledge where user_name='tongbu'").Single();
@@ -135,7 +135,7 @@ namespace FentaLia.Tests
             Assert.Equal(2, other.Knowls.Count);
             // 服务器上两个月前已标记删除的记录, 同步时清除
             var old = DateTime.Now.AddMonths(-3).ToString(Store.TimeFormat);
-            app.Server.Store.Exec("insert into category(unique_id,name,serial_num,user_name,job_num,use_time,type_id,create_time,update_time,oper_flag) values('old-1','旧分类',0,'shanchu','1001',0,1,@t,@t,1)", "@t", old);
+            app.Server.SyncStore.Exec("insert into category(unique_id,name,serial_num,user_name,job_num,use_time,type_id,create_time,update_time,oper_flag) values('old-1','旧分类',0,'shanchu','1001',0,1,@t,@t,1)", "@t", old);
 
             // 删除的时间戳晚于第二台设备的下载时间 (按秒比较)
             var synced = DateTime.Now.ToString(Store.TimeFormat);
@@ -148,7 +148,7 @@ namespace FentaLia.Tests
             var menu = (CateLongMenuViewModel)app.Popup<CateLongMenu>();
             app.OnMain(() => menu.CateMenuItemTapCommand.Execute(menu.CateMenuItems.Single(m => m.ItemName == "删除")));
             app.WaitFor("Alert: 提示 | 此分类下所有知识将被一起删除", mark);
-            var store = app.Server.Store;
+            var store = app.Server.SyncStore;
             app.Until(() => store.Scalar("select oper_flag from category where name='临时分类'") == "1");
             Assert.Equal(new[] { "物流查询|1", "发票开具|0" },
                 store.Rows("select name, oper_flag from knowledge where user_name='shanchu' order by oper_flag desc").Select(r => r[0] + "|" + r[1]));
@@ -191,7 +191,7 @@ namespace FentaLia.Tests
             Sync(clerk);
 
             Assert.Equal(new[] { "公共话术|1001|1", "管理备忘|1001|2", "我的笔记|2001|2" },
-                app.Server.Store.Rows("select name, job_num, type_id from category where user_name='dengji' order by type_id, job_num")
+                app.Server.SyncStore.Rows("select name, job_num, type_id from category where user_name='dengji' order by type_id, job_num")
                     .Select(r => string.Join("|", r)));
         }
 
@@ -208,7 +208,7 @@ namespace FentaLia.Tests
                 app.WaitFor("Toast: 同步功能暂时无法使用", mark);
                 app.OnMain(() => { });
                 Assert.DoesNotContain(app.Lines(mark), l => l.StartsWith("Loading:", StringComparison.Ordinal));
-                Assert.Equal("0", app.Server.Store.Scalar("select count(0) from category where user_name='guanbi'"));
+                Assert.Equal("0", app.Server.SyncStore.Scalar("select count(0) from category where user_name='guanbi'"));
             }
             finally
             {

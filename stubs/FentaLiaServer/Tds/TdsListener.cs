@@ -1,4 +1,4 @@
-// Stands in for the account's SQL Server: a small TDS 7.4 listener that runs the app's sync statements on the SQLite store.
+// Stands in for the account's SQL Server: a small TDS 7.4 listener that runs the app's sync statements on a SQLite file of its own.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -15,7 +15,8 @@ namespace FentaLiaServer.Tds
 {
     /// <summary>
     /// Listens on 127.0.0.1:port for System.Data.SqlClient (SQL authentication, no encryption). SQL_BATCH and
-    /// sp_executesql RPC requests run on the store's category/knowledge tables; rows go back as COLMETADATA/ROW tokens.
+    /// sp_executesql RPC requests run on the category/knowledge tables of its own database, which can attach no other;
+    /// rows go back as COLMETADATA/ROW tokens.
     /// Text goes to the client as nvarchar(max); varchar parameters arrive in the announced collation's code page
     /// (Chinese_PRC_CI_AS, 936), so Chinese names survive.
     /// </summary>
@@ -78,6 +79,8 @@ create table if not exists knowledge(unique_id varchar(100) collate nocase, name
         {
             var db = new SqliteConnection(new SqliteConnectionStringBuilder { DataSource = storePath, Pooling = false, DefaultTimeout = 30 }.ToString());
             db.Open();
+            // the member tables live in another file: no statement may attach it
+            SQLitePCL.raw.sqlite3_limit(db.Handle, SQLitePCL.raw.SQLITE_LIMIT_ATTACHED, 0);
             return db;
         }
 

@@ -7,9 +7,10 @@ namespace Rg.Plugins.Popup
 {
     public static class Popup
     {
-        // Popups are kept by PopupNavigation and need no Android view host here.
+        // Popups are kept by PopupNavigation; a pushed popup is rendered with this context, as a page is.
         public static void Init(Android.Content.Context context)
         {
+            PopupNavigation.Stack.Render = page => Xamarin.Forms.Platform.Android.Platform.CreateRendererWithContext(page, context);
         }
 
         // True while a popup is shown: the top popup gets the back press, and the caller closes it.

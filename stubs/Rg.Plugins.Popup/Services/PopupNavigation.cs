@@ -30,6 +30,9 @@ namespace Rg.Plugins.Popup.Services
     {
         readonly List<PopupPage> popupStack = new List<PopupPage>();
 
+        // Set by Popup.Init on Android: creates the renderers of a pushed popup.
+        internal Action<PopupPage> Render;
+
         public IReadOnlyList<PopupPage> PopupStack
         {
             get { lock (popupStack) return popupStack.ToArray(); }
@@ -41,6 +44,7 @@ namespace Rg.Plugins.Popup.Services
                 popupStack.Add(page);
             // Shown over the application, so its resources and messages reach the popup.
             page.Parent = Application.Current;
+            Render?.Invoke(page);
             Console.WriteLine("Popup: " + page.GetType().Name);
             page.SendAppearing();
             page.SendAppearingAnimationBegin();
