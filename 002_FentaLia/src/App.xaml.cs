@@ -47,17 +47,14 @@ namespace FentaLia
                     JobNum = Preferences.Get("JobNum", "");
                 }
 
-                if (Preferences.ContainsKey("PassWord"))
-                {
-                    PassWord = Preferences.Get("PassWord", "");
-                }
+                PassWord = SecureStorage.GetAsync("PassWord").Result ?? "";
 
                 if (UserName != "" && JobNum != "" && PassWord != "")
                 {
                     string url = Global.PostMainURL + "/member/ajax/client_login.ashx?sid=" + Global.GetRandomSID();
-                    string encoded_data = "user_name=" + UserName;
-                    encoded_data = encoded_data + "&job_number=" + JobNum;
-                    encoded_data = encoded_data + "&pass_word=" + PassWord;
+                    string encoded_data = "user_name=" + Uri.EscapeDataString(UserName);
+                    encoded_data = encoded_data + "&job_number=" + Uri.EscapeDataString(JobNum);
+                    encoded_data = encoded_data + "&pass_word=" + Uri.EscapeDataString(PassWord);
                     string retval = HttpHelper.HttpPost(url, encoded_data);
 
                     string t1 = retval.Split(',')[0];    //"lose"

@@ -79,8 +79,8 @@ namespace FentaLia.Droid
                 var payParam = args;
                 // 从服务端获取预支付微信订单 ID
                 var strPrepayPayUrl = Global.PostMainURL + "/member/ajax/create_prepayid_wechat.ashx" + "?sid=" + Global.GetRandomSID();
-                var strPrepayPostParam = "user_name=" + payParam.UserName;
-                strPrepayPostParam += "&job_num=" + payParam.JobNum;
+                var strPrepayPostParam = "user_name=" + System.Uri.EscapeDataString(payParam.UserName);
+                strPrepayPostParam += "&job_num=" + System.Uri.EscapeDataString(payParam.JobNum);
                 strPrepayPostParam += "&pay_limit=" + payParam.PayLimit;
                 strPrepayPostParam += "&pay_source=2";
                 var strPayPrepayResult = HttpHelper.HttpPost(strPrepayPayUrl, strPrepayPostParam);
@@ -114,8 +114,8 @@ namespace FentaLia.Droid
                 {
                     // 从服务端取得支付宝支付信息
                     var strAlipayPrepayPayOrderUrl = Global.PostMainURL + "/member/ajax/create_order_alipay.ashx" + "?sid=" + Global.GetRandomSID();
-                    var strAlipayPrepayPostParam = "user_name=" + payParam.UserName;
-                    strAlipayPrepayPostParam += "&job_num=" + payParam.JobNum;
+                    var strAlipayPrepayPostParam = "user_name=" + System.Uri.EscapeDataString(payParam.UserName);
+                    strAlipayPrepayPostParam += "&job_num=" + System.Uri.EscapeDataString(payParam.JobNum);
                     strAlipayPrepayPostParam += "&pay_limit=" + payParam.PayLimit;
                     strAlipayPrepayPostParam += "&pay_source=2";
                     var strAlipayPrepayOrder = HttpHelper.HttpPost(strAlipayPrepayPayOrderUrl, strAlipayPrepayPostParam);

@@ -264,15 +264,14 @@ namespace FentaLiaServer
                     "@l", f["limits"] == "1" ? "1" : "0", "@e", Expired(), "@n", now);
                 return "1";
             });
-            // E15
+            // E15, E16: "1" = done, else the reason the app shows.
             Ajax("jobnumber_edit_app.ashx", (f, c) =>
                 store.Exec("update job_number set remark=@r, limits=@l where user_name=@u and job_number=@j",
                     "@r", f["remark"], "@l", f["limits"] == "1" ? "1" : "0", "@u", f["user_name"], "@j", f["job_number"]) == 0
-                    ? "工号不存在" : "修改成功");
-            // E16
+                    ? "工号不存在" : "1");
             Ajax("jobnumber_del_app.ashx", (f, c) =>
                 store.Exec("delete from job_number where user_name=@u and job_number=@j", "@u", f["user_name"], "@j", f["job_number"]) == 0
-                    ? "工号不存在" : "删除成功");
+                    ? "工号不存在" : "1");
             // E17: flag 1 = own password (original_pw checked, "0" when wrong); flag 2 = reset by a manager.
             Ajax("change_jobnum_pw_app.ashx", (f, c) =>
             {

@@ -11,8 +11,8 @@ using Microsoft.AspNetCore.Http;
 namespace FentaLiaServer
 {
     /// <summary>
-    /// A posted form. The app mostly sends values unescaped (raw "a=b&amp;c=d"), some with Uri.EscapeDataString and
-    /// remark as "%uXXXX" escapes, so each value is decoded like ASP.NET's HttpUtility.UrlDecode does.
+    /// A posted form. The app sends values with Uri.EscapeDataString (fixed codes unescaped) and remark as
+    /// "%uXXXX" escapes, so each value is decoded like ASP.NET's HttpUtility.UrlDecode does.
     /// A missing field reads as "".
     /// </summary>
     public sealed class Form

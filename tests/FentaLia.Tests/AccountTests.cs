@@ -64,15 +64,15 @@ namespace FentaLia.Tests
             Assert.True(reg.IsSecondShow);
             app.OnMain(() =>
             {
-                reg.PassWord = "abc123";
-                reg.AgainPassWord = "abc123";
+                reg.PassWord = "abc+123&";
+                reg.AgainPassWord = "abc+123&";
                 reg.ConfirmCommand.Execute(null);
             });
             app.WaitFor("Alert: 提示 | 注册成功", mark);
 
             Assert.Equal("13900000001", app.Server.Store.Scalar("select tel from users where user_name='zhaoliu' and reg_source='2'"));
             var job = app.Server.Store.Rows("select pass_word, limits, status from job_number where user_name='zhaoliu' and job_number='1001'").Single();
-            Assert.Equal(new[] { "abc123", "1", "1" }, job);
+            Assert.Equal(new[] { "abc+123&", "1", "1" }, job);
 
             // back twice: to step one, then off the page
             app.OnMain(() => reg.BackPrevCommand.Execute(null));
@@ -83,7 +83,7 @@ namespace FentaLia.Tests
             {
                 login.UserName = "zhaoliu";
                 login.JobNum = "1001";
-                login.PassWord = "abc123";
+                login.PassWord = "abc+123&";
                 login.LoginCommand.Execute(null);
             });
             app.WaitFor("Toast: 工号已到期", mark);
@@ -101,7 +101,8 @@ namespace FentaLia.Tests
             Assert.IsType<MainPage>(app.CurrentPage);
             Assert.Equal("liuyang", Preferences.Get("UserName", ""));
             Assert.Equal("1001", Preferences.Get("JobNum", ""));
-            Assert.Equal("pw123456", Preferences.Get("PassWord", ""));
+            Assert.False(Preferences.ContainsKey("PassWord"));
+            Assert.Equal("pw123456", SecureStorage.GetAsync("PassWord").Result);
             Assert.Equal(expire.ToString("yyyy-MM-dd"), Global.ExpireTime);
             Assert.Equal("1", Global.CurrentUserGrade);
             Assert.Equal(32, Global.GlobalGuid.Length);
@@ -140,8 +141,8 @@ namespace FentaLia.Tests
         [Fact]
         public void Saved_login_opens_the_main_page_until_the_job_number_expires()
         {
-            app.CreateAccount("zhouqi", "pw123456", "13900000004", ("1001", "1", DateTime.Now.AddDays(30)));
-            app.SignIn("saved-login", "zhouqi", "1001", "pw123456");
+            app.CreateAccount("zhouqi", "pw&12+34=5", "13900000004", ("1001", "1", DateTime.Now.AddDays(30)));
+            app.SignIn("saved-login", "zhouqi", "1001", "pw&12+34=5");
             Assert.IsType<MainPage>(app.CurrentPage);
             var firstGuid = Global.GlobalGuid;
 
@@ -173,8 +174,8 @@ namespace FentaLia.Tests
         public void A_manager_lists_adds_edits_and_deletes_job_numbers()
         {
             var expire = DateTime.Now.AddDays(30);
-            app.CreateAccount("wangfang", "pw123456", "13900000005", ("1001", "1", expire), ("1002", "0", expire.AddDays(10)));
-            app.SignIn("job-manage", "wangfang", "1001", "pw123456");
+            app.CreateAccount("wangfang", "pw+123&456", "13900000005", ("1001", "1", expire), ("1002", "0", expire.AddDays(10)));
+            app.SignIn("job-manage", "wangfang", "1001", "pw+123&456");
 
             // My page → 工号管理: the account asks the password again
             var mark = app.Mark();
@@ -184,7 +185,7 @@ namespace FentaLia.Tests
             var auth = (PopupAuthViewModel)app.Popup<PopupAuthPage>();
             app.OnMain(() =>
             {
-                auth.AuthPassWord = "pw123456";
+                auth.AuthPassWord = "pw+123&456";
                 auth.AuthConfirmCommand.Execute(null);
             });
             app.WaitFor("Page: JobNumManagePage", mark);
@@ -248,6 +249,15 @@ namespace FentaLia.Tests
             mark = app.Mark();
             app.OnMain(() => manage.JobNumDelCommand.Execute(manage.JobNums[0]));
             app.WaitFor("Toast: 不能删除创建者1001", mark);
+            // a delete the server never got keeps the row
+            app.Unreachable(() =>
+            {
+                var at = app.Mark();
+                app.OnMain(() => manage.JobNumDelCommand.Execute(item));
+                Assert.DoesNotContain("删除成功", app.WaitFor("Alert: 提示 | Connection refused", at));
+            });
+            Assert.Contains(item, manage.JobNums);
+            mark = app.Mark();
             app.OnMain(() => manage.JobNumDelCommand.Execute(item));
             app.WaitFor("Alert: 提示 | 确认要删除此工号吗? | 确认/取消", mark);
             app.WaitFor("Toast: 删除成功", mark);
@@ -305,6 +315,19 @@ namespace FentaLia.Tests
             app.WaitFor("Toast: 修改成功", mark);
             Assert.Equal(new[] { "组长", "1" },
                 app.Server.Store.Rows("select remark, limits from job_number where user_name='zhaolei' and job_number='1002'").Single());
+
+            // another device deleted 1002: the server refuses the edit, the page stays and the row keeps its values
+            app.Server.Store.Exec("delete from job_number where user_name='zhaolei' and job_number='1002'");
+            edit = Edit();
+            mark = app.Mark();
+            app.OnMain(() =>
+            {
+                edit.Remark = "夜班";
+                edit.SaveJobNumCommand.Execute(null);
+            });
+            Assert.Equal("Toast: 工号不存在", app.WaitFor("Toast: ", mark));
+            Assert.IsType<JobNumEditPage>(app.CurrentPage);
+            Assert.Equal("组长", manage.JobNums[1].Remark);
         }
 
         [Fact]
@@ -318,13 +341,30 @@ namespace FentaLia.Tests
             var jobPw = (ChangeJobNumPWViewModel)app.CurrentPage.BindingContext;
             app.OnMain(() =>
             {
+                jobPw.NewPassWord = "pw=777+777";
+                jobPw.AgainPassWord = "pw=777+777";
+                jobPw.SavePassWordCommand.Execute(null);
+            });
+            app.WaitFor("Toast: 密码修改成功", mark);
+            Assert.Equal("pw=777+777", app.Server.Store.Scalar("select pass_word from job_number where user_name='lina' and job_number='1002'"));
+            Assert.IsType<JobNumManagePage>(app.CurrentPage);
+
+            // another device deleted 1002: the change fails and says so, the page stays
+            app.Server.Store.Exec("delete from job_number where user_name='lina' and job_number='1002'");
+            mark = app.Mark();
+            app.OnMain(() => manage.ChangePassWordCommand.Execute(manage.JobNums[1]));
+            app.WaitFor("Page: ChangeJobNumPWPage", mark);
+            jobPw = (ChangeJobNumPWViewModel)app.CurrentPage.BindingContext;
+            mark = app.Mark();
+            app.OnMain(() =>
+            {
                 jobPw.NewPassWord = "pw777777";
                 jobPw.AgainPassWord = "pw777777";
                 jobPw.SavePassWordCommand.Execute(null);
             });
-            app.WaitFor("Toast: 密码修改成功", mark);
-            Assert.Equal("pw777777", app.Server.Store.Scalar("select pass_word from job_number where user_name='lina' and job_number='1002'"));
-            Assert.IsType<JobNumManagePage>(app.CurrentPage);
+            Assert.Equal("Toast: 密码修改失败", app.WaitFor("Toast: ", mark));
+            Assert.IsType<ChangeJobNumPWPage>(app.CurrentPage);
+            app.OnMain(() => Shell.Current.Navigation.PopAsync());
             app.OnMain(() => Shell.Current.Navigation.PopAsync());
 
             // 修改密码: the own password, the original one checked
@@ -342,14 +382,29 @@ namespace FentaLia.Tests
             });
             app.WaitFor("Toast: 原始密码不正确", mark);
             Assert.IsType<ChangePWPage>(app.CurrentPage);
+            // a change the server never got is no success
+            app.Unreachable(() =>
+            {
+                var at = app.Mark();
+                app.OnMain(() =>
+                {
+                    ownPw.OriginalPassword = "pw123456";
+                    ownPw.CompleteCommand.Execute(null);
+                });
+                app.WaitFor("Alert: 提示 | Connection refused", at);
+                Assert.DoesNotContain("Toast: 密码修改成功", app.Lines(at));
+            });
+            Assert.IsType<ChangePWPage>(app.CurrentPage);
             mark = app.Mark();
             app.OnMain(() =>
             {
                 ownPw.OriginalPassword = "pw123456";
+                ownPw.NewPassword = "pw+888&888";
+                ownPw.ConfirmNewPassword = "pw+888&888";
                 ownPw.CompleteCommand.Execute(null);
             });
             app.WaitFor("Toast: 密码修改成功", mark);
-            Assert.Equal("pw888888", app.Server.Store.Scalar("select pass_word from job_number where user_name='lina' and job_number='1001'"));
+            Assert.Equal("pw+888&888", app.Server.Store.Scalar("select pass_word from job_number where user_name='lina' and job_number='1001'"));
             app.Until(() => app.CurrentPage is MyPage);
         }
 

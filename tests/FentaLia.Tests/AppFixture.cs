@@ -42,7 +42,7 @@ namespace FentaLia.Tests
             Server = ServerHost.Start(Path.Combine(Root, "server.db3"), FreePort(), FreePort());
         }
 
-        static int FreePort()
+        internal static int FreePort()
         {
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
@@ -52,16 +52,33 @@ namespace FentaLia.Tests
         }
 
         /// <summary>Starts the app on the device named, as the launcher does, and waits until it shows a page.</summary>
-        public Activity Start(string device)
+        public Activity Start(string device, string serverUrl = null)
         {
             Environment.SetEnvironmentVariable("HOME", Path.Combine(Root, device));
             var mark = Mark();
-            var activity = AndroidHost.Launcher.Launch(Server.Url);
+            var activity = AndroidHost.Launcher.Launch(serverUrl ?? Server.Url);
             WaitFor("Page: ", mark);
             return activity;
         }
 
         public int Mark() => output.Count;
+
+        /// <summary>The address of a server that does not answer: a loopback port nothing listens on.</summary>
+        public static string UnreachableUrl() => "http://127.0.0.1:" + FreePort();
+
+        /// <summary>Runs the test's steps while the app's server (the setting Global.PostMainURL) does not answer.</summary>
+        public void Unreachable(Action steps)
+        {
+            OnMain(() => FentaLia.AppClass.Global.PostMainURL = UnreachableUrl());
+            try
+            {
+                steps();
+            }
+            finally
+            {
+                OnMain(() => FentaLia.AppClass.Global.PostMainURL = Server.Url);
+            }
+        }
 
         /// <summary>Waits for a stdout line starting with the text, written after the mark; returns it.</summary>
         public string WaitFor(string start, int mark, int seconds = 20)
@@ -111,10 +128,10 @@ namespace FentaLia.Tests
         /// Starts the device and signs in on its login page (or is signed in by its saved login); returns the
         /// main page's view model. A phone of its own shows no popup left over from another test's phone.
         /// </summary>
-        internal MainViewModel SignIn(string device, string user, string job, string password)
+        internal MainViewModel SignIn(string device, string user, string job, string password, string serverUrl = null)
         {
             var mark = Mark();
-            Start(device);
+            Start(device, serverUrl);
             OnMain(() => PopupNavigation.Instance.PopAllAsync());
             if (CurrentPage is LoginPage page)
             {
@@ -174,13 +191,17 @@ namespace FentaLia.Tests
         }
 
         /// <summary>An account with its job numbers, made on the server's store; a job number is live until its expiry.</summary>
-        public void CreateAccount(string user, string password, string tel, params (string job, string limits, DateTime expire)[] jobs)
+        public void CreateAccount(string user, string password, string tel, params (string job, string limits, DateTime expire)[] jobs) =>
+            CreateAccount(Server, user, password, tel, jobs);
+
+        /// <summary>The same, on the server given.</summary>
+        public static void CreateAccount(RunningServer server, string user, string password, string tel, params (string job, string limits, DateTime expire)[] jobs)
         {
-            Server.Store.Exec("insert into users(user_name,pass_word,tel,qq,email,weixin,reg_source,reg_time,manage_limit) values(@u,@p,@t,'','','','2',@n,'1')",
+            server.Store.Exec("insert into users(user_name,pass_word,tel,qq,email,weixin,reg_source,reg_time,manage_limit) values(@u,@p,@t,'','','','2',@n,'1')",
                 "@u", user, "@p", password, "@t", tel, "@n", Store.Now());
             foreach (var (job, limits, expire) in jobs)
             {
-                Server.Store.Exec("insert into job_number(user_name,job_number,pass_word,remark,limits,expire_time,status,create_time) values(@u,@j,@p,'',@l,@e,'1',@n)",
+                server.Store.Exec("insert into job_number(user_name,job_number,pass_word,remark,limits,expire_time,status,create_time) values(@u,@j,@p,'',@l,@e,'1',@n)",
                     "@u", user, "@j", job, "@p", password, "@l", limits, "@e", expire.ToString(Store.TimeFormat), "@n", Store.Now());
             }
         }

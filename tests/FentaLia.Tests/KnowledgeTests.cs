@@ -33,8 +33,11 @@ namespace FentaLia.Tests
             return app.SignIn(device, device, "1001", "密码pw1");
         }
 
-        /// <summary>新增分类, then 新增知识 in it, as the user does on the main page of the type shown.</summary>
-        Knowl AddKnowledge(MainViewModel main, string category, string name, string desc)
+        /// <summary>
+        /// 新增分类, then 新增知识 in it, as the user does on the main page of the type shown; the picture (if any)
+        /// is what the picker returns, and the user opens the picker once more and cancels.
+        /// </summary>
+        Knowl AddKnowledge(MainViewModel main, string category, string name, string desc, string picture = null)
         {
             app.Menu(main, "2");
             var categNew = (PopupCategNewViewModel)app.Popup<PopupCategoryNewPage>();
@@ -49,6 +52,15 @@ namespace FentaLia.Tests
             app.Menu(main, "3");
             app.WaitFor("Page: KnowlNewPage", mark);
             var knowlNew = (KnowlNewViewModel)app.CurrentPage.BindingContext;
+            Environment.SetEnvironmentVariable("FENTALIA_PICK_PHOTO", picture);
+            try
+            {
+                app.OnMain(() => knowlNew.SelectKnowlPicCommand.Execute(null));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("FENTALIA_PICK_PHOTO", null);
+            }
             mark = app.Mark();
             app.OnMain(() =>
             {
@@ -121,18 +133,10 @@ namespace FentaLia.Tests
         public void Copy_and_the_picture_share_copy_the_text_and_count_each_use()
         {
             var main = SignIn("knowl-copy");
-            var picture = Path.Combine(app.Root, "knowl-copy", "发票.png");
+            var picture = Path.Combine(app.Root, "knowl-copy", "电子.发票.png");
             File.WriteAllBytes(picture, new byte[] { 0x89, 0x50, 0x4E, 0x47, 1, 2, 3 });
-            Environment.SetEnvironmentVariable("FENTALIA_PICK_PHOTO", picture);
-            Knowl knowl;
-            try
-            {
-                knowl = AddKnowledge(main, "售后服务", "开具发票", "请在订单页申请电子发票。");
-            }
-            finally
-            {
-                Environment.SetEnvironmentVariable("FENTALIA_PICK_PHOTO", null);
-            }
+            var knowl = AddKnowledge(main, "售后服务", "开具发票", "请在订单页申请电子发票。", picture);
+            Assert.Equal("png", StoredKnowledge(knowl.UniqueID).ExtName);
             var clipboard = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), ".essentials", "clipboard.txt");
 
             var mark = app.Mark();
@@ -180,13 +184,17 @@ namespace FentaLia.Tests
             var longMenu = (CateLongMenuViewModel)app.Popup<CateLongMenu>();
             app.OnMain(() => longMenu.CateMenuItemTapCommand.Execute(longMenu.CateMenuItems.Single(m => m.ItemName == "编辑")));
             var categEdit = (PopupCategEditViewModel)app.Popup<PopupCategoryEditPage>();
+            var changed = 0;
+            category.PropertyChanged += (s, e) => changed += e.PropertyName == "Name" ? 1 : 0;
             app.OnMain(() =>
             {
-                categEdit.Name = "客户服务";
+                categEdit.Name = "客户服务与售后支持中心热线";
                 categEdit.CategoryEditConfirmCommand.Execute(null);
             });
             using (var db = LocalDb())
-                Assert.Equal("客户服务", db.Query<Category>("select * from category where unique_id=?", category.UniqueID).Single().Name);
+                Assert.Equal("客户服务与售后支持中心热线", db.Query<Category>("select * from category where unique_id=?", category.UniqueID).Single().Name);
+            // the strip shows the long name cut short
+            Assert.Equal(("客户服务与售后支持中...", 1), (category.Name, changed));
 
             mark = app.Mark();
             app.OnMain(() => main.DeleteKnowlCommand.Execute(knowl));
@@ -211,7 +219,7 @@ namespace FentaLia.Tests
             var main = SignIn("knowl-edit-pic");
             var knowl = AddKnowledge(main, "售后服务", "退货流程", "七天内可申请退货。");
             AddKnowledge(main, "物流查询", "快递单号", "在订单详情页查看快递单号。");
-            var picture = Path.Combine(app.Root, "knowl-edit-pic", "退货单.png");
+            var picture = Path.Combine(app.Root, "knowl-edit-pic", "退货单.v2.png");
             File.WriteAllBytes(picture, new byte[] { 0x89, 0x50, 0x4E, 0x47, 4, 5, 6 });
 
             KnowlEditViewModel Edit()
@@ -226,18 +234,23 @@ namespace FentaLia.Tests
             Environment.SetEnvironmentVariable("FENTALIA_PICK_PHOTO", picture);
             try
             {
-                app.OnMain(() =>
-                {
-                    edit.SelectKnowlPicCommand.Execute(null);
-                    edit.SelectedCategChangedCommand.Execute(edit.Categorys.Single(c => c.Name == "物流查询"));
-                    edit.SaveKnowlCommand.Execute(null);
-                });
+                app.OnMain(() => edit.SelectKnowlPicCommand.Execute(null));
             }
             finally
             {
                 Environment.SetEnvironmentVariable("FENTALIA_PICK_PHOTO", null);
             }
+            app.OnMain(() =>
+            {
+                // the picker opened again and cancelled keeps the picture picked
+                edit.SelectKnowlPicCommand.Execute(null);
+                edit.SelectedCategChangedCommand.Execute(edit.Categorys.Single(c => c.Name == "物流查询"));
+                edit.SaveKnowlCommand.Execute(null);
+            });
             app.WaitFor("Toast: 修改成功", mark);
+            var stored = StoredKnowledge(knowl.UniqueID);
+            Assert.Equal(File.ReadAllBytes(picture), stored.Pic);
+            Assert.Equal("png", stored.ExtName);
 
             app.OnMain(() => main.KnowlPictureCommand.Execute(knowl));
             var image = (KnowlImageViewModel)app.Popup<KnowlImagePage>();

@@ -146,7 +146,7 @@ namespace FentaLia.Tests
         public void An_expired_job_number_is_refused_at_login_and_signs_in_to_self_renewal_showing_its_expiry()
         {
             var expired = DateTime.Today.AddDays(-3);
-            app.CreateAccount("renew-self", "密码pw1", "13700000000", ("1001", "1", expired));
+            app.CreateAccount("renew-self", "密码pw1+&=", "13700000000", ("1001", "1", expired));
             app.Start("renew-self");
             var login = (LoginViewModel)app.CurrentPage.BindingContext;
 
@@ -155,7 +155,7 @@ namespace FentaLia.Tests
             {
                 login.UserName = "renew-self";
                 login.JobNum = "1001";
-                login.PassWord = "密码pw1";
+                login.PassWord = "密码pw1+&=";
                 login.LoginCommand.Execute(null);
             });
             app.WaitFor("Toast: 工号已到期", mark);
@@ -168,7 +168,7 @@ namespace FentaLia.Tests
             {
                 self.UserName = "renew-self";
                 self.JobNum = "1001";
-                self.PassWord = "密码pw1";
+                self.PassWord = "密码pw1+&=";
                 self.RenewalCheckCommand.Execute(null);
             });
 

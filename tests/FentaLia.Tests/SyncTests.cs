@@ -196,6 +196,21 @@ namespace FentaLia.Tests
         }
 
         [Fact]
+        public void A_sync_whose_server_stops_answering_says_why_and_the_app_runs_on()
+        {
+            var second = ServerHost.Start(Path.Combine(app.Root, "second-server.db3"), AppFixture.FreePort(), AppFixture.FreePort());
+            AppFixture.CreateAccount(second, "duanwang", "dw123", "13900000105", ("1001", "1", DateTime.Now.AddDays(30)));
+            var main = app.SignIn("sync-lost", "duanwang", "1001", "dw123", second.Url);
+            NewCategory(main, "断网分类");
+            second.DisposeAsync().AsTask().Wait();
+
+            var mark = app.Menu(main, "1");
+            app.WaitFor("Alert: 提示 | ", mark, 60);
+            app.WaitFor("Loading hidden", mark);
+            Assert.Contains(main.Categorys, c => c.Name == "断网分类");
+        }
+
+        [Fact]
         public void With_the_sync_switch_off_the_menu_says_so_and_sends_nothing()
         {
             app.CreateAccount("guanbi", "gb123", "13900000104", ("1001", "1", DateTime.Now.AddDays(30)));

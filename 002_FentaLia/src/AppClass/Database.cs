@@ -150,11 +150,9 @@ namespace FentaLia.AppClass
                     return ds.Tables[0].Rows[0];
                 }
             }
-            catch
+            catch (Exception err)
             {
-                // Any failure also returns null, so callers cannot tell an error from an empty
-                // result.
-                return null;
+                throw new Exception(err.Message);
             }
             finally
             {
@@ -186,9 +184,6 @@ namespace FentaLia.AppClass
                     }
                 }
                 dbComm.ExecuteNonQuery();
-                // Clears the added parameters so the shared command can take a new set on the next
-                // call.
-                dbComm.Parameters.Clear();
             }
             catch (Exception err)
             {
@@ -196,6 +191,9 @@ namespace FentaLia.AppClass
             }
             finally
             {
+                // Clears the added parameters, also after a failure, so the shared command can take
+                // a new set on the next call.
+                dbComm.Parameters.Clear();
                 dbComm.Dispose();
                 if (bl)
                 {

@@ -24,8 +24,8 @@ namespace FentaLia.AppClass
         public static void UpdateLoginSession(string user, string jobNum)
         {
             string theUrl = Global.PostMainURL + "/member/ajax/session_guid_update_app.ashx?sid=" + Global.GetRandomSID();
-            string thePostStr = "user_name=" + user;
-            thePostStr += "&job_number=" + jobNum;
+            string thePostStr = "user_name=" + Uri.EscapeDataString(user);
+            thePostStr += "&job_number=" + Uri.EscapeDataString(jobNum);
             //会话检查时与此Guid比较
             Global.GlobalGuid = HttpHelper.HttpPost(theUrl, thePostStr);
         }
@@ -41,8 +41,8 @@ namespace FentaLia.AppClass
         public static string GetServerExpireTime(string user, string jobNum)
         {
             string theUrl = Global.PostMainURL + "/member/ajax/expire_time_get_app.ashx?sid=" + Global.GetRandomSID();
-            string thePostStr = "user_name=" + user;
-            thePostStr += "&job_number=" + jobNum;
+            string thePostStr = "user_name=" + Uri.EscapeDataString(user);
+            thePostStr += "&job_number=" + Uri.EscapeDataString(jobNum);
             string theResult = HttpHelper.HttpPost(theUrl, thePostStr);
             return Convert.ToDateTime(theResult).ToString("yyyy-MM-dd");
         }
@@ -57,7 +57,7 @@ namespace FentaLia.AppClass
         public ObservableCollection<JobNumItem> LoadJobNums(string user)
         {
             string theUrl = Global.PostMainURL + "/member/ajax/jobnumber_list_app.ashx?sid=" + Global.GetRandomSID();
-            string thePostStr = "user_name=" + user;
+            string thePostStr = "user_name=" + Uri.EscapeDataString(user);
             string theResult = HttpHelper.HttpPost(theUrl, thePostStr);
             //到期时间是加密的,由JobNumItem解密
             return JsonConvert.DeserializeObject<ObservableCollection<JobNumItem>>(theResult);
@@ -75,8 +75,8 @@ namespace FentaLia.AppClass
         public ObservableCollection<PurchaseRecordItem> LoadPurchaseRecords(string user, string jobNum, string grade)
         {
             string theUrl = Global.PostMainURL + "/member/ajax/purchase_record_list_app.ashx?sid=" + Global.GetRandomSID();
-            string thePostStr = "user_name=" + user;
-            thePostStr += "&job_num=" + jobNum;
+            string thePostStr = "user_name=" + Uri.EscapeDataString(user);
+            thePostStr += "&job_num=" + Uri.EscapeDataString(jobNum);
             thePostStr += "&grade=" + grade;
             string theResult = HttpHelper.HttpPost(theUrl, thePostStr);
             return JsonConvert.DeserializeObject<ObservableCollection<PurchaseRecordItem>>(theResult);

@@ -370,7 +370,8 @@ namespace FentaLia.AppClass
             }
             catch (Exception ex)
             {
-                result = ex.Message;
+                //请求失败时抛出异常,由调用方提示,不把异常信息当作服务器返回的数据
+                throw new Exception(ex.Message);
             }
             return result;
         }
@@ -406,7 +407,8 @@ namespace FentaLia.AppClass
             }
             catch (Exception ex)
             {
-                result = ex.Message;
+                //请求失败时抛出异常,由调用方提示,不把异常信息当作服务器返回的数据
+                throw new Exception(ex.Message);
             }
             return result;
         }

@@ -15,7 +15,7 @@ namespace FentaLia.Converters
         }
         public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
-            return value;
+            return !(bool)value;
         }
     }
 }

@@ -23,15 +23,13 @@ namespace FentaLia.Models
                     // stored as "Electronic...".
                     if (value.Length > 10)
                     {
-                        // The truncated branch raises no PropertyChanged, so bound views keep the
-                        // old name until another change.
                         name = value.Substring(0, 10) + "...";
                     }
                     else
                     {
                         name = value;
-                        OnPropertyChanged("Name");
                     }
+                    OnPropertyChanged("Name");
                 }
             }
             get { return name; }

@@ -203,9 +203,16 @@ namespace FentaLia.ViewModels
             // is non-empty.
             if (AppClass.Global.LicenseAppURL == "" || AppClass.Global.LicenseAppURL == null)
             {
-                // HttpGet is called synchronously, so the UI thread waits for the response, and
-                // the response body is stored as the address.
-                AppClass.Global.LicenseAppURL = AppClass.HttpHelper.HttpGet(AppClass.Global.PostMainURL + "/member/ajax/login_pre_license_url_get.ashx?sid=" + AppClass.Global.GetRandomSID());
+                // HttpGet runs off the UI thread, and the response body is stored as the address.
+                try
+                {
+                    AppClass.Global.LicenseAppURL = await Task.Run(() => AppClass.HttpHelper.HttpGet(AppClass.Global.PostMainURL + "/member/ajax/login_pre_license_url_get.ashx?sid=" + AppClass.Global.GetRandomSID()));
+                }
+                catch (Exception e)
+                {
+                    Services.UserToast.XFToast(e.Message);
+                    return;
+                }
             }
             // Pushing needs MainPage to be a page with a navigation stack.
             await Application.Current.MainPage.Navigation.PushAsync(new Views.LicensePage(), true);
@@ -230,7 +237,15 @@ namespace FentaLia.ViewModels
             // null or empty.
             if (AppClass.Global.PrivacyPolicyURL == "" || AppClass.Global.PrivacyPolicyURL == null)
             {
-                AppClass.Global.PrivacyPolicyURL = AppClass.HttpHelper.HttpGet(AppClass.Global.PostMainURL + "/member/ajax/login_pre_privacy_url_get.ashx?sid=" + AppClass.Global.GetRandomSID());
+                try
+                {
+                    AppClass.Global.PrivacyPolicyURL = await Task.Run(() => AppClass.HttpHelper.HttpGet(AppClass.Global.PostMainURL + "/member/ajax/login_pre_privacy_url_get.ashx?sid=" + AppClass.Global.GetRandomSID()));
+                }
+                catch (Exception e)
+                {
+                    Services.UserToast.XFToast(e.Message);
+                    return;
+                }
             }
 
             await Application.Current.MainPage.Navigation.PushAsync(new Views.PrivacyPage(), true);

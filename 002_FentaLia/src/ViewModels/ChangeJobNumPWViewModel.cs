@@ -111,20 +111,25 @@ namespace FentaLia.ViewModels
             {
                 //发送请求的url链接和字符串
                 string url = Global.PostMainURL + "/member/ajax/change_jobnum_pw_app.ashx?sid=" + Global.GetRandomSID();
-                // The values are concatenated without URL encoding, so characters like & or = in
-                // them change the parameters sent.
-                string pars = "user_name=" + Global.UserName;
-                pars = pars + "&job_num=" + jobNumItem.JobNum; 
-                pars = pars + "&new_pass_word=" + NewPassWord;
+                // The values are URL encoded, so characters like & or = in them reach the server
+                // as typed.
+                string pars = "user_name=" + Uri.EscapeDataString(Global.UserName);
+                pars = pars + "&job_num=" + Uri.EscapeDataString(jobNumItem.JobNum); 
+                pars = pars + "&new_pass_word=" + Uri.EscapeDataString(NewPassWord);
                 pars = pars + "&flag=2";
                 // A synchronous call inside an async method: it blocks the calling thread until
                 // the server answers.
                 var res = HttpHelper.HttpPost(url, pars);
-                // Only "1" shows a success toast. Any other reply still leaves the page below,
-                // with no message.
+                // Only "1" shows a success toast. Any other reply says the change failed and
+                // keeps the page open.
                 if (res == "1")
                 {
                     UserToast.XFToast("密码修改成功");
+                }
+                else
+                {
+                    UserToast.XFToast("密码修改失败");
+                    return;
                 }
 
                 await App.Current.MainPage.Navigation.PopAsync();

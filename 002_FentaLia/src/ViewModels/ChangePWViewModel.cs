@@ -134,24 +134,27 @@ namespace FentaLia.ViewModels
 
                 //发送请求的url链接和字符串
                 string url = Global.PostMainURL + "/member/ajax/change_jobnum_pw_app.ashx?sid=" + Global.GetRandomSID();
-                // Values are joined raw without URL encoding, so a password containing & or + is
-                // sent altered.
-                string pars = "user_name=" + UserName;
-                pars = pars + "&job_num=" + JobNum;
-                pars = pars + "&original_pw=" + OriginalPassword;
-                pars = pars + "&new_pass_word=" + NewPassword;
+                // Values are URL encoded, so a password containing & or + is sent as typed.
+                string pars = "user_name=" + Uri.EscapeDataString(UserName);
+                pars = pars + "&job_num=" + Uri.EscapeDataString(JobNum);
+                pars = pars + "&original_pw=" + Uri.EscapeDataString(OriginalPassword);
+                pars = pars + "&new_pass_word=" + Uri.EscapeDataString(NewPassword);
                 pars = pars + "&flag=1";
                 var res = HttpHelper.HttpPost(url, pars);
-                // Only "0" means the original password is wrong. Any other reply, including an
-                // empty one, is treated as success.
+                // "0" means the original password is wrong and only "1" is success. On any other
+                // reply, including an empty one, the password is unchanged.
                 if (res == "0")
                 {
                     UserToast.XFToast("原始密码不正确");
                     return;
                 }
+                if (res != "1")
+                {
+                    UserToast.XFToast("密码修改失败");
+                    return;
+                }
                 UserToast.XFToast("密码修改成功");
-                // The page is left only on success or an unrecognised reply. On "0" it stays so
-                // the user can retry.
+                // The page is left only on success. Otherwise it stays so the user can retry.
                 await App.Current.MainPage.Navigation.PopAsync();
             }
             catch (Exception ex)

@@ -313,7 +313,16 @@ namespace FentaLia.ViewModels
             }
             string url = Global.PostMainURL + "/member/ajax/send_sms_code.ashx?sid=" + Global.GetRandomSID();
             string postData = "tel=" + FormValue(Tel);
-            string result = HttpHelper.HttpPost(url, postData);
+            string result;
+            try
+            {
+                result = HttpHelper.HttpPost(url, postData);
+            }
+            catch (Exception ex)
+            {
+                Application.Current.MainPage.DisplayAlert("提示", ex.Message, "确定");
+                return;
+            }
             // Only "1" starts the countdown; any other reply is dropped without a message.
             if (result == "1")
                 {
@@ -321,13 +330,14 @@ namespace FentaLia.ViewModels
                 VerifiBackgroundColor = Color.FromHex("#e1e1e1");
                 int secondInterval = 60; 
                 // The timer fires once a second. It sets text 60, 59, ... 1, and on the tick that
-                // reaches 0 it restores the button. The zero check below runs on the timer thread,
-                // and the decrement runs in the posted UI callback, so the two are separate steps.
+                // reaches 0 it restores the button. The posted UI callback and the zero check below
+                // both use the count this tick read, so the order they run in does not matter.
                 Device.StartTimer(new System.TimeSpan(0, 0, 1), () =>
                 {
+                    int count = secondInterval--;
                     Device.BeginInvokeOnMainThread(() =>
                     {
-                        if (secondInterval == 0)
+                        if (count == 0)
                         {
                             GetVerificationCodeText = "获取验证码";
                             IsBusy = true;
@@ -335,12 +345,11 @@ namespace FentaLia.ViewModels
                         }
                         else
                         {
-                            GetVerificationCodeText = "重新发送(" + secondInterval + ")";
+                            GetVerificationCodeText = "重新发送(" + count + ")";
                         }
-                        secondInterval--;
                     });
                     // Returning false stops the timer; true keeps it running for another second.
-                    if (secondInterval == 0)
+                    if (count == 0)
                     {
                         return false;
                     }
@@ -383,29 +392,36 @@ namespace FentaLia.ViewModels
                 return;
             }
             string postData;
-            if (ChangePWFlag == "1")
+            try
             {
-                string url = Global.PostMainURL + "/member/ajax/retrieve_pw.ashx?sid=" + Global.GetRandomSID();
-                postData = "user_name=" + FormValue(UserName);
-                postData += "&tel=" + FormValue(Tel);
-                postData += "&tel_validate=" + FormValue(VerificationCode);
-                postData += "&new_password=" + FormValue(AgainNewPassWord);
-                postData += "&mobile_flag=2";
-                string result = HttpHelper.HttpPost(url, postData);
-                // The result is not awaited and the page stays put; the user leaves through the
-                // back command.
-                Application.Current.MainPage.DisplayAlert("提示", result, "确定");
+                if (ChangePWFlag == "1")
+                {
+                    string url = Global.PostMainURL + "/member/ajax/retrieve_pw.ashx?sid=" + Global.GetRandomSID();
+                    postData = "user_name=" + FormValue(UserName);
+                    postData += "&tel=" + FormValue(Tel);
+                    postData += "&tel_validate=" + FormValue(VerificationCode);
+                    postData += "&new_password=" + FormValue(AgainNewPassWord);
+                    postData += "&mobile_flag=2";
+                    string result = HttpHelper.HttpPost(url, postData);
+                    // The result is not awaited and the page stays put; the user leaves through the
+                    // back command.
+                    Application.Current.MainPage.DisplayAlert("提示", result, "确定");
+                }
+                else
+                {
+                    string url = Global.PostMainURL + "/member/ajax/retrieve_jobnum_pw_app.ashx?sid=" + Global.GetRandomSID();
+                    postData = "user_name=" + FormValue(UserName);
+                    postData += "&job_num=" + FormValue(UserJobNum);
+                    postData += "&tel=" + FormValue(Tel);
+                    postData += "&tel_validate=" + FormValue(VerificationCode);
+                    postData += "&new_password=" + FormValue(AgainNewPassWord);
+                    string result = HttpHelper.HttpPost(url, postData);
+                    Application.Current.MainPage.DisplayAlert("提示", result, "确定");
+                }
             }
-            else
+            catch (Exception ex)
             {
-                string url = Global.PostMainURL + "/member/ajax/retrieve_jobnum_pw_app.ashx?sid=" + Global.GetRandomSID();
-                postData = "user_name=" + FormValue(UserName);
-                postData += "&job_num=" + FormValue(UserJobNum);
-                postData += "&tel=" + FormValue(Tel);
-                postData += "&tel_validate=" + FormValue(VerificationCode);
-                postData += "&new_password=" + FormValue(AgainNewPassWord);
-                string result = HttpHelper.HttpPost(url, postData);
-                Application.Current.MainPage.DisplayAlert("提示", result, "确定");
+                Application.Current.MainPage.DisplayAlert("提示", ex.Message, "确定");
             }
         }
         private void OnNextSelectJobNumCommand()

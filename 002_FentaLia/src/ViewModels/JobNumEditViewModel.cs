@@ -165,13 +165,18 @@ namespace FentaLia.ViewModels
             try
             {
                 string url = Global.PostMainURL + "/member/ajax/jobnumber_edit_app.ashx?sid=" + Global.GetRandomSID();
-                string postData = "user_name=" + Global.UserName;
+                string postData = "user_name=" + Uri.EscapeDataString(Global.UserName);
                 postData += "&job_number=" + Uri.EscapeDataString(JobNum);
                 postData += "&remark="+ inRemark;
                 postData += "&limits=" + limit;
-                // The reply text is shown as a toast without being checked, so the page closes and
-                // the item is updated whatever the server answered.
+                // Only "1" means the server stored the change. Any other reply is shown as a toast
+                // and the page stays open with the item unchanged.
                 string result = HttpHelper.HttpPost(url, postData);
+                if (result != "1")
+                {
+                    UserToast.XFToast(result);
+                    return;
+                }
                 // The pop comes before the item is updated; if it throws, the catch runs and the
                 // item keeps its old values.
                 await Application.Current.MainPage.Navigation.PopAsync();
@@ -182,7 +187,7 @@ namespace FentaLia.ViewModels
                 jobNumItem.OperFlag = true;
                 jobNumItem.Limits = limit;
                 jobNumItem.LimitName = limitName;
-                UserToast.XFToast(result);
+                UserToast.XFToast("修改成功");
             }
             catch (Exception ex)
             {

@@ -53,14 +53,19 @@ namespace FentaLia.ViewModels
                 if (await Application.Current.MainPage.DisplayAlert("提示", "确认要删除此工号吗?", "确认", "取消") == true)
                 {
                     string url = Global.PostMainURL + "/member/ajax/jobnumber_del_app.ashx?sid=" + Global.GetRandomSID();
-                    string postData = "user_name=" + Global.UserName;
+                    string postData = "user_name=" + Uri.EscapeDataString(Global.UserName);
                     // A null ID is sent as an empty field, not as the text "null".
                     postData += "&job_number=" + Uri.EscapeDataString(jobNumItem.JobNum ?? "");
                     string result = HttpHelper.HttpPost(url, postData);
-                    // The row is removed once the call returns, whatever the reply says; the reply
-                    // is only shown as a toast.
+                    // The row is removed only when the server answers "1"; any other reply is
+                    // shown as a toast and the row stays.
+                    if (result != "1")
+                    {
+                        UserToast.XFToast(result);
+                        return;
+                    }
                     JobNums.Remove(jobNumItem);
-                    UserToast.XFToast(result);
+                    UserToast.XFToast("删除成功");
                 }
             }
             catch (Exception ex)

@@ -226,13 +226,11 @@ namespace FentaLia.ViewModels
         //选择知识图片
         private async void OnSelectKnowlPicCommand()
         {
-            // A null result means the user cancelled. PicPath is then reset, but UpdateFlag and
-            // any earlier picked bytes are left untouched.
+            // A null result means the user cancelled. The picture picked before, if any, stays.
             FileResult photo = await MediaPicker.PickPhotoAsync();
 
             if (photo == null)
             {
-                PicPath = null;
                 return;
             }
                        
@@ -240,8 +238,8 @@ namespace FentaLia.ViewModels
             
             BytePic = File.ReadAllBytes(PicPath);
             ImgSource = PicPath;
-            // ExtName is the text after the first dot, for example "photo.jpg" gives "jpg".
-            ExtName = photo.FileName.Split('.')[1];
+            // ExtName is the text after the last dot, for example "photo.jpg" gives "jpg".
+            ExtName = Path.GetExtension(photo.FileName).TrimStart('.');
             UpdateFlag = true;
         }
 

@@ -213,7 +213,6 @@ namespace FentaLia.ViewModels
             var result = await MediaPicker.PickPhotoAsync();
             if (result == null)
             {
-                PicPath = null;
                 return;
             }
 
@@ -227,7 +226,7 @@ namespace FentaLia.ViewModels
             BytePic = File.ReadAllBytes(PicPath);
 
             ImgSource = PicPath;
-            ExtName = result.FileName.Split('.')[1];
+            ExtName = Path.GetExtension(result.FileName).TrimStart('.');
         }
 
         private async void OnClearKnowlPicCommand()

@@ -138,7 +138,15 @@ namespace FentaLia.ViewModels
             //如果连接了网络，获取服务器端配置参数
             if (Global.NetWorkState)
             {
-                Global.GetServerConfigParam();
+                try
+                {
+                    Global.GetServerConfigParam();
+                }
+                catch (Exception)
+                {
+                    //获取失败时按未连网处理,登陆时重新获取
+                    Global.NetWorkState = false;
+                }
             }
 
             ForgotPWCommand = new Command(OnForgotPWCommand);
@@ -199,9 +207,9 @@ namespace FentaLia.ViewModels
                 IsBusy = false;
                 
                 string url = Global.PostMainURL + "/member/ajax/client_login.ashx" + @"?sid=" + Global.GetRandomSID();
-                string body = "user_name=" + UserName;
-                body = body + "&job_number=" + JobNum;
-                body = body + "&pass_word=" + PassWord;
+                string body = "user_name=" + Uri.EscapeDataString(UserName);
+                body = body + "&job_number=" + Uri.EscapeDataString(JobNum);
+                body = body + "&pass_word=" + Uri.EscapeDataString(PassWord);
 
                 string result = HttpHelper.HttpPost(url, body);
                 string flag = result.Split(',')[0];
@@ -249,7 +257,7 @@ namespace FentaLia.ViewModels
 
                 Preferences.Set("UserName", UserName);
                 Preferences.Set("JobNum", JobNum);
-                Preferences.Set("PassWord", PassWord);
+                SecureStorage.SetAsync("PassWord", PassWord).Wait();
 
                 //如果本地未连网，连网后重新获取服务器端配置参数
                 if (!Global.NetWorkState)

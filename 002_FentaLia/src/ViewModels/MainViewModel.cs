@@ -710,9 +710,9 @@ namespace FentaLia.ViewModels
         }
 
         /// <summary>
-        /// Runs on the timer. It does nothing without internet or when the server reply is empty or
-        /// not exactly 32 characters long; any other reply that differs from the session guid held
-        /// at login ends the app after the alert.
+        /// Runs on the timer. It does nothing without internet, when the request fails or when the
+        /// server reply is empty or not exactly 32 characters long; any other reply that differs
+        /// from the session guid held at login ends the app after the alert.
         /// </summary>
         async void LoginCheck()
         {
@@ -723,9 +723,18 @@ namespace FentaLia.ViewModels
             }
 
             string theUrl = Global.PostMainURL + "/member/ajax/session_guid_get_app.ashx?sid=" + Global.GetRandomSID();
-            string thePostStr = "user_name=" + Global.UserName;
-            thePostStr += "&job_number=" + Global.JobNum;
-            string theResult = HttpHelper.HttpPost(theUrl, thePostStr);
+            string thePostStr = "user_name=" + Uri.EscapeDataString(Global.UserName);
+            thePostStr += "&job_number=" + Uri.EscapeDataString(Global.JobNum);
+            string theResult;
+            try
+            {
+                theResult = HttpHelper.HttpPost(theUrl, thePostStr);
+            }
+            catch (Exception)
+            {
+                //请求失败时本次不检查
+                return;
+            }
 
             if (theResult == "")
             {

@@ -169,7 +169,7 @@ namespace FentaLia.ViewModels
 
                          //判断工号类型  如果为管理员账户则 显示密码认证页面
                          string url = Global.PostMainURL + "/member/ajax/jobnum_manage_limit_app.ashx?sid=" + Global.GetRandomSID();
-                         string postStr = "user_name=" + Global.UserName;
+                         string postStr = "user_name=" + Uri.EscapeDataString(Global.UserName);
                          // A reply of exactly "1" means the account needs a password check, so the
                          // auth popup is shown. Any other reply, including an empty one, goes
                          // straight to the management page.

@@ -204,13 +204,23 @@ namespace FentaLia.ViewModels
 
                     //ApplePay
                     var prepayPostURL = Global.PostMainURL + "/member/ajax/create_order_applepurchase.ashx" + "?sid=" + Global.GetRandomSID();
-                    var prepayPostData = "user_name=" + Global.UserName;
-                    prepayPostData = prepayPostData + "&job_num=" + _jobNum;
+                    var prepayPostData = "user_name=" + Uri.EscapeDataString(Global.UserName);
+                    prepayPostData = prepayPostData + "&job_num=" + Uri.EscapeDataString(_jobNum);
                     prepayPostData = prepayPostData + "&pay_limit=" + SelectedPayLimit;
                     // pay_source=3 is sent with every order created from this branch.
                     prepayPostData = prepayPostData + "&pay_source=3";
 
-                    var returnApplePay = HttpHelper.HttpPost(prepayPostURL, prepayPostData);
+                    string returnApplePay;
+                    try
+                    {
+                        returnApplePay = await Task.Run(() => HttpHelper.HttpPost(prepayPostURL, prepayPostData));
+                    }
+                    catch (Exception ex)
+                    {
+                        await Application.Current.MainPage.DisplayAlert("温馨提示", ex.Message, "确认");
+                        await PopupNavigation.Instance.PopAsync(true);
+                        return;
+                    }
                     // The reply is comma-separated as "success,orderNo". Any other first field
                     // means the whole reply is shown to the user as the error text.
                     if (returnApplePay.Split(',')[0] == "success")

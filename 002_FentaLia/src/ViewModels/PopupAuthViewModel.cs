@@ -1,5 +1,6 @@
 using System;
 using System.Text.RegularExpressions;
+using System.Threading.Tasks;
 using System.Windows.Input;
 
 using Xamarin.Forms;
@@ -67,11 +68,11 @@ namespace FentaLia.ViewModels
                 IsBusy = false;
 
                 var postURL = Global.PostMainURL + "/member/ajax/client_login.ashx" + "?sid=" + Global.GetRandomSID();
-                var postData = "user_name=" + Global.UserName;
-                postData = postData + "&job_number=" + Global.JobNum;
-                postData = postData + "&pass_word=" + AuthPassWord;
+                var postData = "user_name=" + Uri.EscapeDataString(Global.UserName);
+                postData = postData + "&job_number=" + Uri.EscapeDataString(Global.JobNum);
+                postData = postData + "&pass_word=" + Uri.EscapeDataString(AuthPassWord);
 
-                var returnMsg = HttpHelper.HttpPost(postURL, postData);
+                var returnMsg = await Task.Run(() => HttpHelper.HttpPost(postURL, postData));
 
                 // The reply has the form "state,flag,field[valdavel]sdate". A reply with no comma
                 // makes the split throw, and the catch shows that error.

@@ -98,6 +98,10 @@ namespace FentaLia.ViewModels
                         MessagingCenter.Send(new PopupMenuPage(_knowls, _categorys), Global.RefreshData);
                     });
                 }
+                catch (Exception ex)
+                {
+                    Application.Current.MainPage.DisplayAlert("提示", ex.Message, "确定");
+                }
                 finally
                 {
                     loadingDg?.Dispose();

@@ -258,8 +258,17 @@ namespace FentaLia.ViewModels
 
             // Each request gets a fresh sid from Global.GetRandomSID.
             string url = Global.PostMainURL + "/member/ajax/send_sms_code.ashx?sid=" + Global.GetRandomSID();
-            string param = "tel=" + Tel;
-            string result = HttpHelper.HttpPost(url, param);
+            string param = "tel=" + Uri.EscapeDataString(Tel);
+            string result;
+            try
+            {
+                result = HttpHelper.HttpPost(url, param);
+            }
+            catch (Exception e)
+            {
+                UserToast.XFToast(e.Message);
+                return;
+            }
 
             // Only the exact reply "1" counts as sent. With any other reply nothing happens and
             // the button stays enabled.
@@ -272,11 +281,14 @@ namespace FentaLia.ViewModels
                 // Fires every second. Returning false from this callback stops the timer.
                 Device.StartTimer(new TimeSpan(0, 0, 1), () =>
                 {
+                    // The posted action shows the count this tick read, and the stop check below
+                    // reads the same count, whenever that action runs.
+                    int count = secondInterval--;
                     Device.BeginInvokeOnMainThread(() =>
                     {
                         // At zero the button text, enabled state and blue colour are restored.
                         // Until then the label reads 60, 59 … down to 1.
-                        if(secondInterval == 0)
+                        if(count == 0)
                         {
                             GetVerificationCodeText = "获取验证码";
                             IsBusy = true;
@@ -284,15 +296,11 @@ namespace FentaLia.ViewModels
                         }
                         else
                         {
-                            GetVerificationCodeText = "重新发送(" + secondInterval.ToString() + ")";
+                            GetVerificationCodeText = "重新发送(" + count.ToString() + ")";
                         }
-                        // The counter is decremented inside the posted main-thread action, while
-                        // the stop check below reads it on the timer callback. When the timer
-                        // stops therefore depends on when that action has run.
-                        secondInterval--;
                     });
 
-                    if(secondInterval == 0)
+                    if(count == 0)
                     {
                         return false;
                     }
@@ -338,9 +346,9 @@ namespace FentaLia.ViewModels
             {
 
                 string url = Global.PostMainURL + "/member/ajax/register_validate_app.ashx?sid=" + Global.GetRandomSID();
-                string param = "user_name=" + UserName;
-                param += "&tel=" + Tel;
-                param += "&reg_validate=" + VerificationCode;
+                string param = "user_name=" + Uri.EscapeDataString(UserName);
+                param += "&tel=" + Uri.EscapeDataString(Tel);
+                param += "&reg_validate=" + Uri.EscapeDataString(VerificationCode);
                 string result = HttpHelper.HttpPost(url, param);
 
                 // A "1" reply switches to the password step and swaps the step-indicator colours.
@@ -378,8 +386,16 @@ namespace FentaLia.ViewModels
             // are stripped from the server text before it is used as a URL.
             if(Global.LicenseAppURL == "" || Global.LicenseAppURL == null)
             {
-                Global.LicenseAppURL = HttpHelper.HttpGet(Global.PostMainURL + "/member/ajax/login_pre_param_get_app.ashx?sid=" + Global.GetRandomSID());
-                Global.LicenseAppURL = Global.LicenseAppURL.Replace("\r\n", "");
+                try
+                {
+                    Global.LicenseAppURL = HttpHelper.HttpGet(Global.PostMainURL + "/member/ajax/login_pre_param_get_app.ashx?sid=" + Global.GetRandomSID());
+                    Global.LicenseAppURL = Global.LicenseAppURL.Replace("\r\n", "");
+                }
+                catch (Exception e)
+                {
+                    UserToast.XFToast(e.Message);
+                    return;
+                }
             }
 
             
@@ -441,15 +457,15 @@ namespace FentaLia.ViewModels
             {
 
                 string url = Global.PostMainURL + "/member/ajax/register.ashx?sid=" + Global.GetRandomSID();
-                string param = "user_name=" + UserName;
+                string param = "user_name=" + Uri.EscapeDataString(UserName);
                 // AgainPassWord equals PassWord at this point because of the check above.
-                param += "&pass_word=" + AgainPassWord;
+                param += "&pass_word=" + Uri.EscapeDataString(AgainPassWord);
                 // qq, email and weixin are always sent empty.
                 param += "&qq=";
                 param += "&email=";
-                param += "&tel=" + Tel;
+                param += "&tel=" + Uri.EscapeDataString(Tel);
                 param += "&weixin=";
-                param += "&reg_validate=" + VerificationCode;
+                param += "&reg_validate=" + Uri.EscapeDataString(VerificationCode);
                 param += "&reg_source=" + reg_source;
                 string result = HttpHelper.HttpPost(url, param);
        

@@ -248,7 +248,7 @@ namespace FentaLia.ViewModels
             // that logged in.
             ExpireTime =FuncMod.GetServerExpireTime(UserName, JobNum);
 
-            if (currentUserGrade == "1")
+            if (currentUserGrade != "0")
             {
                 RenewalJobNums = new ObservableCollection<JobNumItem>();
                 RenewalJobNums =funcMod.LoadJobNums(Global.UserName);
@@ -345,9 +345,9 @@ namespace FentaLia.ViewModels
                 IsBusy = false;
 
                 string strUrlApproval = Global.PostMainURL + "/member/ajax/client_login.ashx?sid=" + Global.GetRandomSID() ;
-                string strPostApproval = "user_name=" + UserName;
-                strPostApproval += "&job_number=" + JobNum;
-                strPostApproval += "&pass_word=" + PassWord;
+                string strPostApproval = "user_name=" + Uri.EscapeDataString(UserName);
+                strPostApproval += "&job_number=" + Uri.EscapeDataString(JobNum);
+                strPostApproval += "&pass_word=" + Uri.EscapeDataString(PassWord);
                 string sReturnInfo = HttpHelper.HttpPost(strUrlApproval, strPostApproval);
 
                 // The reply is comma-separated: result, grade, then expiry time. A reply with
@@ -407,7 +407,8 @@ namespace FentaLia.ViewModels
                     RenewalJobNums = funcMod.LoadJobNums(UserName);
                 }
 
-                // The refresh path reads this grade and reloads the list only when it is "1".
+                // The refresh path reads this grade and reloads the list unless it is "0", as the
+                // list is shown above.
                 currentUserGrade = sGrade;
                 // Refresh and the payment-complete message reload the list with Global.UserName,
                 // not the entered field, so it must be set on a successful login.

@@ -538,8 +538,9 @@ namespace FentaLia.ViewModels
 
         /// <summary>
         /// DisplayAlert returns true for the accept button "确认", so "cancel" being true means the
-        /// user confirmed. The stored credentials are overwritten with empty strings, not removed,
-        /// so later reads get "" instead of their defaults.
+        /// user confirmed. The stored user name and job number are overwritten with empty strings,
+        /// not removed, so later reads get "" instead of their defaults; the password is removed
+        /// from secure storage.
         /// </summary>
         async void OnExitAppCommand()
         {
@@ -552,7 +553,7 @@ namespace FentaLia.ViewModels
             {
                 Preferences.Set("UserName", "");
                 Preferences.Set("JobNum", "");
-                Preferences.Set("PassWord", "");
+                SecureStorage.Remove("PassWord");
                 //退出App
                 Environment.Exit(0);
             }
