@@ -83,7 +83,17 @@ namespace FentaLia.Droid
                 strPrepayPostParam += "&job_num=" + System.Uri.EscapeDataString(payParam.JobNum);
                 strPrepayPostParam += "&pay_limit=" + payParam.PayLimit;
                 strPrepayPostParam += "&pay_source=2";
-                var strPayPrepayResult = HttpHelper.HttpPost(strPrepayPayUrl, strPrepayPostParam);
+                string strPayPrepayResult;
+                try
+                {
+                    strPayPrepayResult = HttpHelper.HttpPost(strPrepayPayUrl, strPrepayPostParam);
+                }
+                catch (Exception ex)
+                {
+                    // 请求失败时提示原因,不调用微信支付
+                    Toast.MakeText(this, ex.Message, ToastLength.Long).Show();
+                    return;
+                }
 
                 // 调用微信支付
                 var payResultObj = (JObject)JsonConvert.DeserializeObject(strPayPrepayResult);
@@ -118,7 +128,17 @@ namespace FentaLia.Droid
                     strAlipayPrepayPostParam += "&job_num=" + System.Uri.EscapeDataString(payParam.JobNum);
                     strAlipayPrepayPostParam += "&pay_limit=" + payParam.PayLimit;
                     strAlipayPrepayPostParam += "&pay_source=2";
-                    var strAlipayPrepayOrder = HttpHelper.HttpPost(strAlipayPrepayPayOrderUrl, strAlipayPrepayPostParam);
+                    string strAlipayPrepayOrder;
+                    try
+                    {
+                        strAlipayPrepayOrder = HttpHelper.HttpPost(strAlipayPrepayPayOrderUrl, strAlipayPrepayPostParam);
+                    }
+                    catch (Exception ex)
+                    {
+                        // 请求失败时提示原因,不调用支付宝支付
+                        Device.BeginInvokeOnMainThread(() => Toast.MakeText(this, ex.Message, ToastLength.Long).Show());
+                        return;
+                    }
 
                     // 实例化 PayTask 类
                     PayTask apay = new PayTask(this);

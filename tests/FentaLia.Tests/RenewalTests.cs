@@ -6,6 +6,7 @@ using FentaLia.Models;
 using FentaLia.ViewModels;
 using FentaLia.Views;
 using FentaLiaServer;
+using Rg.Plugins.Popup.Services;
 using Xamarin.Forms;
 using Xunit;
 
@@ -70,6 +71,16 @@ namespace FentaLia.Tests
             Assert.All(orders, o => Assert.Equal(("1", "1", "0"), o));
             Assert.Equal(expire.ToString(Store.TimeFormat), StoredExpiry("renew-wx"));
             Assert.Equal(expire.ToString("yyyy-MM-dd"), my.ExpireTime);
+
+            // an order the server never got says why and opens no payment
+            app.Until(() => PopupNavigation.Instance.PopupStack.Count == 0);
+            app.Unreachable(() =>
+            {
+                var at = app.Mark();
+                Pay(my, "1", "1");
+                app.WaitFor("Toast: Connection refused", at);
+                Assert.DoesNotContain(app.Lines(at), l => l.StartsWith("TextView tvPayPrompt", StringComparison.Ordinal));
+            });
         }
 
         [Fact]

@@ -100,7 +100,7 @@ namespace FentaLia.ViewModels
                 }
                 catch (Exception ex)
                 {
-                    Application.Current.MainPage.DisplayAlert("提示", ex.Message, "确定");
+                    await Application.Current.MainPage.DisplayAlert("提示", ex.Message, "确定");
                 }
                 finally
                 {
