@@ -47,6 +47,16 @@ namespace Xamarin.Essentials
             Save(key, value.ToString());
         }
 
+        public static void Remove(string key)
+        {
+            lock (fileLock)
+            {
+                var values = Load();
+                if (values.Remove(key))
+                    File.WriteAllText(FilePath, JsonConvert.SerializeObject(values, Formatting.Indented));
+            }
+        }
+
         static Dictionary<string, string> Load()
         {
             lock (fileLock)

@@ -186,6 +186,16 @@ namespace FentaLia.Tests
             Assert.True(self.IsSecondShow);
             Assert.Equal(expired.ToString("yyyy-MM-dd"), self.ExpireTime);
             Assert.Equal(new[] { ("1001", expired.ToString("yyyy-MM-dd")) }, self.RenewalJobNums.Select(j => (j.JobNum, j.ExpireTime)).ToArray());
+
+            // a refresh the server does not answer says why and keeps what is shown
+            app.Unreachable(() =>
+            {
+                var at = app.Mark();
+                app.OnMain(() => self.RefreshRenewalCommand.Execute(null));
+                app.WaitFor("Alert: 提示 | Connection refused", at);
+            });
+            Assert.Equal(expired.ToString("yyyy-MM-dd"), self.ExpireTime);
+            Assert.True(self.IsEnabledRefresh);
         }
 
         [Fact]

@@ -258,6 +258,8 @@ namespace FentaLia.ViewModels
                 Preferences.Set("UserName", UserName);
                 Preferences.Set("JobNum", JobNum);
                 SecureStorage.SetAsync("PassWord", PassWord).Wait();
+                //密码只保存在安全存储中,清除早先明文保存的密码
+                Preferences.Remove("PassWord");
 
                 //如果本地未连网，连网后重新获取服务器端配置参数
                 if (!Global.NetWorkState)

@@ -244,14 +244,22 @@ namespace FentaLia.ViewModels
             // The refresh control stays disabled until the expiry date and list have been fetched.
             IsEnabledRefresh = false;
 
-            // Uses the entered user name and job number, so the fields must still hold the values
-            // that logged in.
-            ExpireTime =FuncMod.GetServerExpireTime(UserName, JobNum);
-
-            if (currentUserGrade != "0")
+            try
             {
-                RenewalJobNums = new ObservableCollection<JobNumItem>();
-                RenewalJobNums =funcMod.LoadJobNums(Global.UserName);
+                // Uses the entered user name and job number, so the fields must still hold the values
+                // that logged in.
+                ExpireTime =FuncMod.GetServerExpireTime(UserName, JobNum);
+
+                if (currentUserGrade != "0")
+                {
+                    RenewalJobNums = new ObservableCollection<JobNumItem>();
+                    RenewalJobNums =funcMod.LoadJobNums(Global.UserName);
+                }
+            }
+            catch (Exception ex)
+            {
+                // A failed request keeps the values shown and says why.
+                Xamarin.Forms.Application.Current.MainPage.DisplayAlert("提示", ex.Message, "确定");
             }
 
             IsEnabledRefresh = true;
