@@ -53,7 +53,7 @@ namespace Xamarin.Essentials
             {
                 var values = Load();
                 if (values.Remove(key))
-                    File.WriteAllText(FilePath, JsonConvert.SerializeObject(values, Formatting.Indented));
+                    Write(values);
             }
         }
 
@@ -74,9 +74,14 @@ namespace Xamarin.Essentials
             {
                 var values = Load();
                 values[key] = value;
-                Directory.CreateDirectory(FileSystem.DeviceFolder);
-                File.WriteAllText(FilePath, JsonConvert.SerializeObject(values, Formatting.Indented));
+                Write(values);
             }
+        }
+
+        static void Write(Dictionary<string, string> values)
+        {
+            Directory.CreateDirectory(FileSystem.DeviceFolder);
+            File.WriteAllText(FilePath, JsonConvert.SerializeObject(values, Formatting.Indented));
         }
     }
 }
