@@ -5,7 +5,7 @@ using Xunit;
 
 namespace FentaLia.Tests
 {
-    /// <summary>The About page from the login page: the upgrade check goes to Bugly's Beta through 004, the licence comes from the server.</summary>
+    /// <summary>The About page from the login page: the upgrade check goes to Bugly's Beta through XamarinBugly.Android, the licence comes from the server.</summary>
     [Collection("App")]
     public class AboutTests
     {

@@ -7,7 +7,7 @@ using Xunit;
 namespace FentaLia.Tests
 {
     /// <summary>
-    /// The generated bindings (001 WeChat message objects, 004 Bugly) on the JNI stand-in: a value set through a
+    /// The generated bindings (Com.Tencent.MM.Opensdk.Modelmsg WeChat message objects, XamarinBugly.Android Bugly) on the JNI stand-in: a value set through a
     /// binding's property must land under the Java field the SDK declares ("name.signature") and read back.
     /// </summary>
     public class BindingTests
