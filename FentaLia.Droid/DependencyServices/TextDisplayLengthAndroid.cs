@@ -2,10 +2,10 @@ using Android.Graphics;
 using FentaLia.Interfaces;
 using System;
 
-[assembly: Xamarin.Forms.Dependency(typeof(FentaLia.Droid.DependencyServices.TextDisplayLengthAndriod))]
+[assembly: Xamarin.Forms.Dependency(typeof(FentaLia.Droid.DependencyServices.TextDisplayLengthAndroid))]
 namespace FentaLia.Droid.DependencyServices
 {
-    class TextDisplayLengthAndriod : ITextDisplayLength
+    class TextDisplayLengthAndroid : ITextDisplayLength
     {
         readonly Paint paint = new Paint();
         public double DisplayLength(string str)
