@@ -14,7 +14,7 @@ namespace FentaLia.Droid.DependencyServices
 
         public void HideStatusBar()
         {
-            MainActivity activity = (MainActivity)MainActivity.instance;
+            MainActivity activity = MainActivity.instance;
             WindowManagerLayoutParams attrs = activity.Window.Attributes;
             _originalFlags = attrs.Flags;
 
@@ -24,7 +24,7 @@ namespace FentaLia.Droid.DependencyServices
 
         public void ShowStatusBar()
         {
-            MainActivity activity = (MainActivity)MainActivity.instance;
+            MainActivity activity = MainActivity.instance;
             WindowManagerLayoutParams attrs = activity.Window.Attributes;
 
             attrs.Flags = _originalFlags;
