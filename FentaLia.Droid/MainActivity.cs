@@ -26,7 +26,7 @@ namespace FentaLia.Droid
     public class MainActivity : Xamarin.Forms.Platform.Android.FormsAppCompatActivity
     {
         // 上一次点击返回键的时间
-        private System.Nullable<System.DateTime> lastBackKeyDownTime = null;
+        private DateTime? lastBackKeyDownTime = null;
 
         // 主窗口的静态引用
         internal static MainActivity instance;
@@ -190,7 +190,7 @@ namespace FentaLia.Droid
                         var toast = Toast.MakeText(this, "再按一次退出程序", ToastLength.Short);
                         toast.SetGravity(GravityFlags.Center, 0, 0);
                         toast.Show();
-                        lastBackKeyDownTime = System.DateTime.Now;
+                        lastBackKeyDownTime = DateTime.Now;
                     }
                     else
                     {
