@@ -8,8 +8,7 @@ namespace FentaLia.Droid.DependencyServices
     {
         public void ClearAllCookies()
         {
-            var cook = CookieManager.Instance;
-            cook.RemoveAllCookie();
+            CookieManager.Instance.RemoveAllCookie();
         }
     }
 }
