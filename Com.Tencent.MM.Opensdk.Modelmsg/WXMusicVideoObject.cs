@@ -306,143 +306,143 @@ public class WXMusicVideoObject : Java.Lang.Object, WXMediaMessage.IMediaObject 
 
 		// The following are fields from: Com.Tencent.MM.Opensdk.Modelmsg.WXMediaMessage.IMediaObject
 
-		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.mm.opensdk.modelmsg']/class[@name='WXMediaMessage.IMediaObject']/field[@name='TYPE_APPBRAND']"
+		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.mm.opensdk.modelmsg']/interface[@name='WXMediaMessage.IMediaObject']/field[@name='TYPE_APPBRAND']"
 		[Register ("TYPE_APPBRAND")]
 		public const int TypeAppbrand = (int) 33;
 
-		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.mm.opensdk.modelmsg']/class[@name='WXMediaMessage.IMediaObject']/field[@name='TYPE_APPDATA']"
+		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.mm.opensdk.modelmsg']/interface[@name='WXMediaMessage.IMediaObject']/field[@name='TYPE_APPDATA']"
 		[Register ("TYPE_APPDATA")]
 		public const int TypeAppdata = (int) 7;
 
-		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.mm.opensdk.modelmsg']/class[@name='WXMediaMessage.IMediaObject']/field[@name='TYPE_BUSINESS_CARD']"
+		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.mm.opensdk.modelmsg']/interface[@name='WXMediaMessage.IMediaObject']/field[@name='TYPE_BUSINESS_CARD']"
 		[Register ("TYPE_BUSINESS_CARD")]
 		public const int TypeBusinessCard = (int) 45;
 
-		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.mm.opensdk.modelmsg']/class[@name='WXMediaMessage.IMediaObject']/field[@name='TYPE_CARD_SHARE']"
+		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.mm.opensdk.modelmsg']/interface[@name='WXMediaMessage.IMediaObject']/field[@name='TYPE_CARD_SHARE']"
 		[Register ("TYPE_CARD_SHARE")]
 		public const int TypeCardShare = (int) 16;
 
-		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.mm.opensdk.modelmsg']/class[@name='WXMediaMessage.IMediaObject']/field[@name='TYPE_DESIGNER_SHARED']"
+		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.mm.opensdk.modelmsg']/interface[@name='WXMediaMessage.IMediaObject']/field[@name='TYPE_DESIGNER_SHARED']"
 		[Register ("TYPE_DESIGNER_SHARED")]
 		public const int TypeDesignerShared = (int) 25;
 
-		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.mm.opensdk.modelmsg']/class[@name='WXMediaMessage.IMediaObject']/field[@name='TYPE_DEVICE_ACCESS']"
+		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.mm.opensdk.modelmsg']/interface[@name='WXMediaMessage.IMediaObject']/field[@name='TYPE_DEVICE_ACCESS']"
 		[Register ("TYPE_DEVICE_ACCESS")]
 		public const int TypeDeviceAccess = (int) 12;
 
-		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.mm.opensdk.modelmsg']/class[@name='WXMediaMessage.IMediaObject']/field[@name='TYPE_EMOJI']"
+		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.mm.opensdk.modelmsg']/interface[@name='WXMediaMessage.IMediaObject']/field[@name='TYPE_EMOJI']"
 		[Register ("TYPE_EMOJI")]
 		public const int TypeEmoji = (int) 8;
 
-		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.mm.opensdk.modelmsg']/class[@name='WXMediaMessage.IMediaObject']/field[@name='TYPE_EMOJILIST_SHARED']"
+		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.mm.opensdk.modelmsg']/interface[@name='WXMediaMessage.IMediaObject']/field[@name='TYPE_EMOJILIST_SHARED']"
 		[Register ("TYPE_EMOJILIST_SHARED")]
 		public const int TypeEmojilistShared = (int) 27;
 
-		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.mm.opensdk.modelmsg']/class[@name='WXMediaMessage.IMediaObject']/field[@name='TYPE_EMOTICON_GIFT']"
+		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.mm.opensdk.modelmsg']/interface[@name='WXMediaMessage.IMediaObject']/field[@name='TYPE_EMOTICON_GIFT']"
 		[Register ("TYPE_EMOTICON_GIFT")]
 		public const int TypeEmoticonGift = (int) 11;
 
-		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.mm.opensdk.modelmsg']/class[@name='WXMediaMessage.IMediaObject']/field[@name='TYPE_EMOTICON_SHARED']"
+		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.mm.opensdk.modelmsg']/interface[@name='WXMediaMessage.IMediaObject']/field[@name='TYPE_EMOTICON_SHARED']"
 		[Register ("TYPE_EMOTICON_SHARED")]
 		public const int TypeEmoticonShared = (int) 15;
 
-		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.mm.opensdk.modelmsg']/class[@name='WXMediaMessage.IMediaObject']/field[@name='TYPE_EMOTIONLIST_SHARED']"
+		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.mm.opensdk.modelmsg']/interface[@name='WXMediaMessage.IMediaObject']/field[@name='TYPE_EMOTIONLIST_SHARED']"
 		[Register ("TYPE_EMOTIONLIST_SHARED")]
 		public const int TypeEmotionlistShared = (int) 26;
 
-		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.mm.opensdk.modelmsg']/class[@name='WXMediaMessage.IMediaObject']/field[@name='TYPE_FILE']"
+		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.mm.opensdk.modelmsg']/interface[@name='WXMediaMessage.IMediaObject']/field[@name='TYPE_FILE']"
 		[Register ("TYPE_FILE")]
 		public const int TypeFile = (int) 6;
 
-		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.mm.opensdk.modelmsg']/class[@name='WXMediaMessage.IMediaObject']/field[@name='TYPE_GAME_LIVE']"
+		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.mm.opensdk.modelmsg']/interface[@name='WXMediaMessage.IMediaObject']/field[@name='TYPE_GAME_LIVE']"
 		[Register ("TYPE_GAME_LIVE")]
 		public const int TypeGameLive = (int) 70;
 
-		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.mm.opensdk.modelmsg']/class[@name='WXMediaMessage.IMediaObject']/field[@name='TYPE_GAME_VIDEO_FILE']"
+		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.mm.opensdk.modelmsg']/interface[@name='WXMediaMessage.IMediaObject']/field[@name='TYPE_GAME_VIDEO_FILE']"
 		[Register ("TYPE_GAME_VIDEO_FILE")]
 		public const int TypeGameVideoFile = (int) 39;
 
-		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.mm.opensdk.modelmsg']/class[@name='WXMediaMessage.IMediaObject']/field[@name='TYPE_GIFTCARD']"
+		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.mm.opensdk.modelmsg']/interface[@name='WXMediaMessage.IMediaObject']/field[@name='TYPE_GIFTCARD']"
 		[Register ("TYPE_GIFTCARD")]
 		public const int TypeGiftcard = (int) 34;
 
-		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.mm.opensdk.modelmsg']/class[@name='WXMediaMessage.IMediaObject']/field[@name='TYPE_IMAGE']"
+		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.mm.opensdk.modelmsg']/interface[@name='WXMediaMessage.IMediaObject']/field[@name='TYPE_IMAGE']"
 		[Register ("TYPE_IMAGE")]
 		public const int TypeImage = (int) 2;
 
-		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.mm.opensdk.modelmsg']/class[@name='WXMediaMessage.IMediaObject']/field[@name='TYPE_LOCATION']"
+		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.mm.opensdk.modelmsg']/interface[@name='WXMediaMessage.IMediaObject']/field[@name='TYPE_LOCATION']"
 		[Register ("TYPE_LOCATION")]
 		public const int TypeLocation = (int) 30;
 
-		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.mm.opensdk.modelmsg']/class[@name='WXMediaMessage.IMediaObject']/field[@name='TYPE_LOCATION_SHARE']"
+		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.mm.opensdk.modelmsg']/interface[@name='WXMediaMessage.IMediaObject']/field[@name='TYPE_LOCATION_SHARE']"
 		[Register ("TYPE_LOCATION_SHARE")]
 		public const int TypeLocationShare = (int) 17;
 
-		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.mm.opensdk.modelmsg']/class[@name='WXMediaMessage.IMediaObject']/field[@name='TYPE_MALL_PRODUCT']"
+		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.mm.opensdk.modelmsg']/interface[@name='WXMediaMessage.IMediaObject']/field[@name='TYPE_MALL_PRODUCT']"
 		[Register ("TYPE_MALL_PRODUCT")]
 		public const int TypeMallProduct = (int) 13;
 
-		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.mm.opensdk.modelmsg']/class[@name='WXMediaMessage.IMediaObject']/field[@name='TYPE_MUSIC']"
+		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.mm.opensdk.modelmsg']/interface[@name='WXMediaMessage.IMediaObject']/field[@name='TYPE_MUSIC']"
 		[Register ("TYPE_MUSIC")]
 		public const int TypeMusic = (int) 3;
 
-		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.mm.opensdk.modelmsg']/class[@name='WXMediaMessage.IMediaObject']/field[@name='TYPE_MUSIC_VIDEO']"
+		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.mm.opensdk.modelmsg']/interface[@name='WXMediaMessage.IMediaObject']/field[@name='TYPE_MUSIC_VIDEO']"
 		[Register ("TYPE_MUSIC_VIDEO")]
 		public const int TypeMusicVideo = (int) 76;
 
-		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.mm.opensdk.modelmsg']/class[@name='WXMediaMessage.IMediaObject']/field[@name='TYPE_NOTE']"
+		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.mm.opensdk.modelmsg']/interface[@name='WXMediaMessage.IMediaObject']/field[@name='TYPE_NOTE']"
 		[Register ("TYPE_NOTE")]
 		public const int TypeNote = (int) 24;
 
-		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.mm.opensdk.modelmsg']/class[@name='WXMediaMessage.IMediaObject']/field[@name='TYPE_OLD_TV']"
+		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.mm.opensdk.modelmsg']/interface[@name='WXMediaMessage.IMediaObject']/field[@name='TYPE_OLD_TV']"
 		[Register ("TYPE_OLD_TV")]
 		public const int TypeOldTv = (int) 14;
 
-		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.mm.opensdk.modelmsg']/class[@name='WXMediaMessage.IMediaObject']/field[@name='TYPE_OPENSDK_APPBRAND']"
+		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.mm.opensdk.modelmsg']/interface[@name='WXMediaMessage.IMediaObject']/field[@name='TYPE_OPENSDK_APPBRAND']"
 		[Register ("TYPE_OPENSDK_APPBRAND")]
 		public const int TypeOpensdkAppbrand = (int) 36;
 
-		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.mm.opensdk.modelmsg']/class[@name='WXMediaMessage.IMediaObject']/field[@name='TYPE_OPENSDK_APPBRAND_WEISHIVIDEO']"
+		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.mm.opensdk.modelmsg']/interface[@name='WXMediaMessage.IMediaObject']/field[@name='TYPE_OPENSDK_APPBRAND_WEISHIVIDEO']"
 		[Register ("TYPE_OPENSDK_APPBRAND_WEISHIVIDEO")]
 		public const int TypeOpensdkAppbrandWeishivideo = (int) 46;
 
-		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.mm.opensdk.modelmsg']/class[@name='WXMediaMessage.IMediaObject']/field[@name='TYPE_OPENSDK_LITEAPP']"
+		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.mm.opensdk.modelmsg']/interface[@name='WXMediaMessage.IMediaObject']/field[@name='TYPE_OPENSDK_LITEAPP']"
 		[Register ("TYPE_OPENSDK_LITEAPP")]
 		public const int TypeOpensdkLiteapp = (int) 68;
 
-		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.mm.opensdk.modelmsg']/class[@name='WXMediaMessage.IMediaObject']/field[@name='TYPE_OPENSDK_WEWORK_OBJECT']"
+		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.mm.opensdk.modelmsg']/interface[@name='WXMediaMessage.IMediaObject']/field[@name='TYPE_OPENSDK_WEWORK_OBJECT']"
 		[Register ("TYPE_OPENSDK_WEWORK_OBJECT")]
 		public const int TypeOpensdkWeworkObject = (int) 49;
 
-		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.mm.opensdk.modelmsg']/class[@name='WXMediaMessage.IMediaObject']/field[@name='TYPE_PRODUCT']"
+		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.mm.opensdk.modelmsg']/interface[@name='WXMediaMessage.IMediaObject']/field[@name='TYPE_PRODUCT']"
 		[Register ("TYPE_PRODUCT")]
 		public const int TypeProduct = (int) 10;
 
-		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.mm.opensdk.modelmsg']/class[@name='WXMediaMessage.IMediaObject']/field[@name='TYPE_RECORD']"
+		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.mm.opensdk.modelmsg']/interface[@name='WXMediaMessage.IMediaObject']/field[@name='TYPE_RECORD']"
 		[Register ("TYPE_RECORD")]
 		public const int TypeRecord = (int) 19;
 
-		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.mm.opensdk.modelmsg']/class[@name='WXMediaMessage.IMediaObject']/field[@name='TYPE_TEXT']"
+		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.mm.opensdk.modelmsg']/interface[@name='WXMediaMessage.IMediaObject']/field[@name='TYPE_TEXT']"
 		[Register ("TYPE_TEXT")]
 		public const int TypeText = (int) 1;
 
-		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.mm.opensdk.modelmsg']/class[@name='WXMediaMessage.IMediaObject']/field[@name='TYPE_TV']"
+		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.mm.opensdk.modelmsg']/interface[@name='WXMediaMessage.IMediaObject']/field[@name='TYPE_TV']"
 		[Register ("TYPE_TV")]
 		public const int TypeTv = (int) 20;
 
-		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.mm.opensdk.modelmsg']/class[@name='WXMediaMessage.IMediaObject']/field[@name='TYPE_UNKNOWN']"
+		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.mm.opensdk.modelmsg']/interface[@name='WXMediaMessage.IMediaObject']/field[@name='TYPE_UNKNOWN']"
 		[Register ("TYPE_UNKNOWN")]
 		public const int TypeUnknown = (int) 0;
 
-		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.mm.opensdk.modelmsg']/class[@name='WXMediaMessage.IMediaObject']/field[@name='TYPE_URL']"
+		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.mm.opensdk.modelmsg']/interface[@name='WXMediaMessage.IMediaObject']/field[@name='TYPE_URL']"
 		[Register ("TYPE_URL")]
 		public const int TypeUrl = (int) 5;
 
-		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.mm.opensdk.modelmsg']/class[@name='WXMediaMessage.IMediaObject']/field[@name='TYPE_VIDEO']"
+		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.mm.opensdk.modelmsg']/interface[@name='WXMediaMessage.IMediaObject']/field[@name='TYPE_VIDEO']"
 		[Register ("TYPE_VIDEO")]
 		public const int TypeVideo = (int) 4;
 
-		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.mm.opensdk.modelmsg']/class[@name='WXMediaMessage.IMediaObject']/field[@name='TYPE_VIDEO_FILE']"
+		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.mm.opensdk.modelmsg']/interface[@name='WXMediaMessage.IMediaObject']/field[@name='TYPE_VIDEO_FILE']"
 		[Register ("TYPE_VIDEO_FILE")]
 		public const int TypeVideoFile = (int) 38;
 	}

@@ -56,11 +56,11 @@ public class WXStateJumpUrlInfo : Java.Lang.Object, WXStateSceneDataObject.IWXSt
 
 		// The following are fields from: Com.Tencent.MM.Opensdk.Modelmsg.WXStateSceneDataObject.IWXStateJumpInfo
 
-		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.mm.opensdk.modelmsg']/class[@name='WXStateSceneDataObject.IWXStateJumpInfo']/field[@name='WX_STATE_JUMP_TYPE_UNKNOWN']"
+		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.mm.opensdk.modelmsg']/interface[@name='WXStateSceneDataObject.IWXStateJumpInfo']/field[@name='WX_STATE_JUMP_TYPE_UNKNOWN']"
 		[Register ("WX_STATE_JUMP_TYPE_UNKNOWN")]
 		public const int WxStateJumpTypeUnknown = (int) 0;
 
-		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.mm.opensdk.modelmsg']/class[@name='WXStateSceneDataObject.IWXStateJumpInfo']/field[@name='WX_STATE_JUMP_TYPE_URL']"
+		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.mm.opensdk.modelmsg']/interface[@name='WXStateSceneDataObject.IWXStateJumpInfo']/field[@name='WX_STATE_JUMP_TYPE_URL']"
 		[Register ("WX_STATE_JUMP_TYPE_URL")]
 		public const int WxStateJumpTypeUrl = (int) 1;
 	}
