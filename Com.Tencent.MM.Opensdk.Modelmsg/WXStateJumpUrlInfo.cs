@@ -2,7 +2,6 @@ using System;
 using Android.Runtime;
 using Java.Interop;
 
-using Bundle = Android.OS.Bundle;
 using Object = Java.Lang.Object;
 
 namespace Com.Tencent.MM.Opensdk.Modelmsg;
