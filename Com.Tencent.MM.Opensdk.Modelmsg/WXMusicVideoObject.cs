@@ -286,8 +286,8 @@ public class WXMusicVideoObject : Java.Lang.Object, WXMediaMessage.IMediaObject 
 		}
 	}
 	/// <summary>
-	/// Raw handle of the Java class, taken from the shared peer members. It is used by other
-	/// bindings in the same assembly.
+	/// Raw handle of the Java class, taken from the shared peer members, for other bindings in
+	/// the same assembly.
 	/// </summary>
 	internal static IntPtr class_ref {
 		get {

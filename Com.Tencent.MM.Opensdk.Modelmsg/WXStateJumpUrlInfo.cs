@@ -222,8 +222,8 @@ public class WXStateJumpUrlInfo : Java.Lang.Object, WXStateSceneDataObject.IWXSt
 		const string __id = "unserialize.(Landroid/os/Bundle;)V";
 		try {
 			var __args = stackalloc JniArgumentValue [1];
-			__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
 			// A null Bundle is sent as a Java null.
+			__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
 			_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
 		} finally {
 			global::System.GC.KeepAlive (p0);
