@@ -53,7 +53,7 @@ namespace Com.Tencent.Bugly.Beta.Tinker {
             // the constructor sees a live peer.
             global::Java.Interop.JniObjectReference __r = _members.InstanceMethods.StartCreateInstance("()V", this.GetType(), null);
             this.SetHandle(__r.Handle, Android.Runtime.JniHandleOwnership.TransferLocalRef);
-            _members.InstanceMethods.FinishCreateInstance("()V", (Java.Interop.IJavaPeerable)this, null);
+            _members.InstanceMethods.FinishCreateInstance("()V", this, null);
         }
         /// <summary>
         /// All nested lookups go through their own tables, and this one is keyed only to the outer
@@ -129,7 +129,7 @@ namespace Com.Tencent.Bugly.Beta.Tinker {
                     return;
                 global::Java.Interop.JniObjectReference __r = _members.InstanceMethods.StartCreateInstance("()V", this.GetType(), null);
                 this.SetHandle(__r.Handle, Android.Runtime.JniHandleOwnership.TransferLocalRef);
-                _members.InstanceMethods.FinishCreateInstance("()V", (Java.Interop.IJavaPeerable)this, null);
+                _members.InstanceMethods.FinishCreateInstance("()V", this, null);
             }
             /// <summary>
             /// This table is keyed to R$color. Static field reads resolve only against this class.
@@ -195,7 +195,7 @@ namespace Com.Tencent.Bugly.Beta.Tinker {
                     return;
                 global::Java.Interop.JniObjectReference __r = _members.InstanceMethods.StartCreateInstance("()V", this.GetType(), null);
                 this.SetHandle(__r.Handle, Android.Runtime.JniHandleOwnership.TransferLocalRef);
-                _members.InstanceMethods.FinishCreateInstance("()V", (Java.Interop.IJavaPeerable)this, null);
+                _members.InstanceMethods.FinishCreateInstance("()V", this, null);
             }
             /// <summary>
             /// This table resolves fields only on R$dimen.
@@ -254,7 +254,7 @@ namespace Com.Tencent.Bugly.Beta.Tinker {
                     return;
                 global::Java.Interop.JniObjectReference __r = _members.InstanceMethods.StartCreateInstance("()V", this.GetType(), null);
                 this.SetHandle(__r.Handle, Android.Runtime.JniHandleOwnership.TransferLocalRef);
-                _members.InstanceMethods.FinishCreateInstance("()V", (Java.Interop.IJavaPeerable)this, null);
+                _members.InstanceMethods.FinishCreateInstance("()V", this, null);
             }
             /// <summary>
             /// This table resolves fields only on R$string.
@@ -318,7 +318,7 @@ namespace Com.Tencent.Bugly.Beta.Tinker {
                     return;
                 global::Java.Interop.JniObjectReference __r = _members.InstanceMethods.StartCreateInstance("()V", this.GetType(), null);
                 this.SetHandle(__r.Handle, Android.Runtime.JniHandleOwnership.TransferLocalRef);
-                _members.InstanceMethods.FinishCreateInstance("()V", (Java.Interop.IJavaPeerable)this, null);
+                _members.InstanceMethods.FinishCreateInstance("()V", this, null);
             }
             /// <summary>
             /// This table resolves fields only on R$style.

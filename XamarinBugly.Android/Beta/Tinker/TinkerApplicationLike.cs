@@ -84,23 +84,23 @@ namespace Com.Tencent.Bugly.Beta.Tinker {
                 // only for this call.
                 global::Java.Interop.JniArgumentValue* __args = stackalloc global::Java.Interop.JniArgumentValue[6];
                 // A null Application becomes a zero handle, which Java receives as null.
-                __args[0] = new global::Java.Interop.JniArgumentValue((object)p0 == null ? System.IntPtr.Zero : ((Java.Lang.Object)p0).Handle);
+                __args[0] = new global::Java.Interop.JniArgumentValue(p0 == null ? System.IntPtr.Zero : ((Java.Lang.Object)p0).Handle);
                 __args[1] = new global::Java.Interop.JniArgumentValue(p1);
                 __args[2] = new global::Java.Interop.JniArgumentValue(p2);
                 __args[3] = new global::Java.Interop.JniArgumentValue(p3);
                 __args[4] = new global::Java.Interop.JniArgumentValue(p4);
                 // A null Intent is passed to Java as null in the same way.
-                __args[5] = new global::Java.Interop.JniArgumentValue((object)p5 == null ? System.IntPtr.Zero : ((Java.Lang.Object)p5).Handle);
+                __args[5] = new global::Java.Interop.JniArgumentValue(p5 == null ? System.IntPtr.Zero : ((Java.Lang.Object)p5).Handle);
                 global::Java.Interop.JniObjectReference __r = _members.InstanceMethods.StartCreateInstance("(Landroid/app/Application;IZJJLandroid/content/Intent;)V", this.GetType(), __args);
                 this.SetHandle(__r.Handle, Android.Runtime.JniHandleOwnership.TransferLocalRef);
-                _members.InstanceMethods.FinishCreateInstance("(Landroid/app/Application;IZJJLandroid/content/Intent;)V", (Java.Interop.IJavaPeerable)this, __args);
+                _members.InstanceMethods.FinishCreateInstance("(Landroid/app/Application;IZJJLandroid/content/Intent;)V", this, __args);
             }
             finally
             {
                 // Keeps p0 and p5 reachable until the JNI calls finish, so their raw handles held
                 // in __args stay valid.
-                GC.KeepAlive((object)p0);
-                GC.KeepAlive((object)p5);
+                GC.KeepAlive(p0);
+                GC.KeepAlive(p5);
             }
         }
 

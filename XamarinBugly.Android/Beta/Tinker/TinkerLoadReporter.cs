@@ -60,17 +60,17 @@ namespace Com.Tencent.Bugly.Beta.Tinker {
             {
                 global::Java.Interop.JniArgumentValue* __args = stackalloc global::Java.Interop.JniArgumentValue[1];
                 // A null Context becomes a zero handle and reaches the Java constructor as null.
-                __args[0] = new global::Java.Interop.JniArgumentValue((object)p0 == null ? System.IntPtr.Zero : ((Java.Lang.Object)p0).Handle);
+                __args[0] = new global::Java.Interop.JniArgumentValue(p0 == null ? System.IntPtr.Zero : ((Java.Lang.Object)p0).Handle);
                 // Passing this.GetType() lets a managed subclass get its own Java type created,
                 // not the base class.
                 global::Java.Interop.JniObjectReference __r = _members.InstanceMethods.StartCreateInstance("(Landroid/content/Context;)V", this.GetType(), __args);
                 this.SetHandle(__r.Handle, Android.Runtime.JniHandleOwnership.TransferLocalRef);
-                _members.InstanceMethods.FinishCreateInstance("(Landroid/content/Context;)V", (Java.Interop.IJavaPeerable)this, __args);
+                _members.InstanceMethods.FinishCreateInstance("(Landroid/content/Context;)V", this, __args);
             }
             finally
             {
                 // Keeps the Context alive until the Java constructor has used its handle.
-                GC.KeepAlive((object)p0);
+                GC.KeepAlive(p0);
             }
         }
 

@@ -118,7 +118,7 @@ namespace Com.Tencent.Bugly.Beta.UI
             // peer, then run the Java constructor. Keep this order.
             global::Java.Interop.JniObjectReference __r = _members.InstanceMethods.StartCreateInstance("()V", this.GetType(), null);
             this.SetHandle(__r.Handle, Android.Runtime.JniHandleOwnership.TransferLocalRef);
-            _members.InstanceMethods.FinishCreateInstance("()V", (Java.Interop.IJavaPeerable)this, null);
+            _members.InstanceMethods.FinishCreateInstance("()V", this, null);
         }
 
         /// <summary>

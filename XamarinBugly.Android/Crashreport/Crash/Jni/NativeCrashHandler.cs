@@ -722,7 +722,7 @@ namespace Com.Tencent.Bugly.Crashreport.Crash.Jni
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 				// A null StrategyBean is sent as a Java null (IntPtr.Zero), so the Java method
 				// must be ready to receive null.
-				__args [0] = new JniArgumentValue (p0 == null ? IntPtr.Zero : ((global::Com.Tencent.Bugly.Crashreport.Common.Strategy.StrategyBean) p0).Handle);
+				__args [0] = new JniArgumentValue (p0 == null ? IntPtr.Zero : p0.Handle);
 				_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
 			} finally {
 				// Keeps the managed wrapper of p0 reachable until the Java call has returned.
