@@ -740,8 +740,7 @@ namespace Com.Tencent.Bugly
 		}
 
 		/// <summary>
-		/// A plain method, not a property, because the Java side exposes no matching setter under
-		/// this getter name.
+		/// A plain method, not a property, because the Java name has no get or is prefix.
 		/// </summary>
 		[Register ("recordUserInfoOnceADay", "()Z", "GetRecordUserInfoOnceADayHandler")]
 		public virtual unsafe bool RecordUserInfoOnceADay ()

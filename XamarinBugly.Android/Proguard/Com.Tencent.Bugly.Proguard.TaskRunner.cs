@@ -6,7 +6,7 @@ namespace Com.Tencent.Bugly.Proguard {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.tencent.bugly.proguard']/class[@name='U']"
 	[global::Android.Runtime.RegisterAttribute ("com/tencent/bugly/proguard/U", DoNotGenerateAcw=true)]
 	public class TaskRunner : global::Java.Lang.Object, global::Java.Lang.IRunnable {
-		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.bugly.proguard']/class[@name='U']/field[@name='B']"
+		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.bugly.proguard']/class[@name='U']/field[@name='b']"
 		[Register ("b")]
 		public int Mode {
 			get {
@@ -20,7 +20,7 @@ namespace Com.Tencent.Bugly.Proguard {
 			}
 		}
 
-		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.bugly.proguard']/class[@name='U']/field[@name='P']"
+		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.bugly.proguard']/class[@name='U']/field[@name='p']"
 		[Register ("p")]
 		protected int Priority {
 			get {
@@ -31,7 +31,7 @@ namespace Com.Tencent.Bugly.Proguard {
 			}
 		}
 
-		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.bugly.proguard']/class[@name='U']/field[@name='Q']"
+		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.bugly.proguard']/class[@name='U']/field[@name='q']"
 		[Register ("q")]
 		protected long Timestamp {
 			get {
@@ -44,7 +44,7 @@ namespace Com.Tencent.Bugly.Proguard {
 			}
 		}
 
-		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.bugly.proguard']/class[@name='U']/field[@name='R']"
+		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.bugly.proguard']/class[@name='U']/field[@name='r']"
 		[Register ("r")]
 		protected long Deadline {
 			get {

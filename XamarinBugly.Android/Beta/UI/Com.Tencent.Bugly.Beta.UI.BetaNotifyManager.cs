@@ -7,7 +7,7 @@ namespace Com.Tencent.Bugly.Beta.UI {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.tencent.bugly.beta.ui']/class[@name='BetaNotifyManager']"
 	[global::Android.Runtime.Register ("com/tencent/bugly/beta/ui/BetaNotifyManager", DoNotGenerateAcw=true)]
 	public class BetaNotifyManager : global::Java.Lang.Object {
-		// Metadata.xml XPath class reference: path="/api/package[@name='com.tencent.bugly.beta.ui']/class[@name='BetaNotifyManager']/field[@name='instance']"
+		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.bugly.beta.ui']/class[@name='BetaNotifyManager']/field[@name='instance']"
 		[global::Android.Runtime.Register ("instance")]
 		public static global::Com.Tencent.Bugly.Beta.UI.BetaNotifyManager? Instance {
 			get {
