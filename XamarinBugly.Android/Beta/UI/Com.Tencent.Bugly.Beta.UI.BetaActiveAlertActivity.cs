@@ -48,8 +48,8 @@ namespace Com.Tencent.Bugly.Beta.UI {
 			try {
 				// Passing the runtime type lets a managed subclass be instantiated through its own
 				// Java peer class.
-				JniObjectReference o = _members.InstanceMethods.StartCreateInstance ("()V", ((object) this).GetType (), null);
-				SetHandle (o.Handle, JniHandleOwnership.TransferLocalRef);
+				JniObjectReference __r = _members.InstanceMethods.StartCreateInstance ("()V", ((object) this).GetType (), null);
+				SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
 				_members.InstanceMethods.FinishCreateInstance ("()V", this, null);
 			} finally {
 			}
