@@ -256,7 +256,7 @@ namespace FentaLia.Views {
             ((Xamarin.Forms.Internals.IDataTemplate)rightSwipeTemplate).LoadTemplate = rightSwipeLoader.LoadDataTemplate;
             knowlListView.RightSwipeTemplate = rightSwipeTemplate;
 
-            // 条目模板由 MainPage.xaml (KnowlListView) 提供
+            // 条目模板由 KnowlListView.xaml 提供
 
             var loadMoreLoader = new LoadMoreTemplateLoader {
                 parentValues = new object[] { loadMoreTemplate, knowlListView, listLayout, contentLayout, this },
@@ -562,16 +562,6 @@ namespace FentaLia.Views {
                 indicator.SetBinding (ActivityIndicator.IsRunningProperty, new Binding ("IsBusy", source: root.sfLvKnowl));
                 return indicator;
             }
-        }
-    }
-
-    /// <summary>
-    /// MainPage.xaml: 知识列表 sfLvKnowl 及其条目模板
-    /// </summary>
-    [XamlCompilation(XamlCompilationOptions.Compile)]
-    public partial class KnowlListView : Syncfusion.ListView.XForms.SfListView {
-        public KnowlListView() {
-            InitializeComponent();
         }
     }
 }
