@@ -104,11 +104,11 @@ namespace FentaLia
 
                     if (Global.DefaultLoadFlag == false)
                     {
-                        Global.TakeCount = -1;
+                        Global.TakeCount = Global.WholeTakeCount;
                     }
                     else
                     {
-                        Global.TakeCount = 20;
+                        Global.TakeCount = Global.PartTakeCount;
                     }
 
                     Global.GetServerConfigParam();

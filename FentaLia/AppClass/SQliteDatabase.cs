@@ -1255,7 +1255,7 @@ namespace FentaLia.AppClass
 
             // takeCount -1 returns every row and ignores startPos. Otherwise the result is a page,
             // for example startPos 20 and takeCount 10 give rows 21 to 30.
-            if (takeCount != -1)
+            if (takeCount != Global.WholeTakeCount)
             {
                 knowledges = knowledges.Skip(startPos).Take(takeCount);
             }
@@ -1343,7 +1343,7 @@ namespace FentaLia.AppClass
 
             // -1 disables paging. Skip and Take are applied after the ordering, so pages stay
             // stable for a given sort.
-            if (takeCount != -1)
+            if (takeCount != Global.WholeTakeCount)
             {
                 knowledges = knowledges.Skip(startPos).Take(takeCount);
             }

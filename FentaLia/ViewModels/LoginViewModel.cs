@@ -128,11 +128,11 @@ namespace FentaLia.ViewModels
 
             if (Global.DefaultLoadFlag == false)
             {
-                Global.TakeCount = -1;
+                Global.TakeCount = Global.WholeTakeCount;
             }
             else
             {
-                Global.TakeCount = 20;
+                Global.TakeCount = Global.PartTakeCount;
             }
 
             //如果连接了网络，获取服务器端配置参数

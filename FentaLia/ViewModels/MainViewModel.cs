@@ -503,7 +503,7 @@ namespace FentaLia.ViewModels
                 {
                     // Passing -1 as the take count is how the whole list is loaded for reordering,
                     // so every row gets a position and not just the first page.
-                    LoadKnowlDataCollection(Global.TypeID, -1);
+                    LoadKnowlDataCollection(Global.TypeID, Global.WholeTakeCount);
                     for (int i = 0; i < Knowls.Count; i++)
                     {
                         Knowls[i].IsIndicatorWidth = 50;

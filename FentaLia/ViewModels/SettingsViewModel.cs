@@ -493,11 +493,11 @@ namespace FentaLia.ViewModels
 
             if (!Global.DefaultLoadFlag)
             {
-                Global.TakeCount = -1;
+                Global.TakeCount = Global.WholeTakeCount;
             }
             else
             {
-                Global.TakeCount = 20;
+                Global.TakeCount = Global.PartTakeCount;
             }
         }
 
