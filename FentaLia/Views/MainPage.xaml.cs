@@ -418,72 +418,72 @@ namespace FentaLia.Views {
 
             // The outer cell fills its column and carries the tap, so the whole coloured area
             // responds, not only the caption.
-            Xamarin.Forms.Grid grid1 = new Xamarin.Forms.Grid
+            Xamarin.Forms.Grid moveCell = new Xamarin.Forms.Grid
             {
                 BackgroundColor = new Xamarin.Forms.Color(0.2980392277240753, 0.2980392277240753, 0.2980392277240753, 1),
                 HorizontalOptions = Xamarin.Forms.LayoutOptions.Fill,
                 VerticalOptions = Xamarin.Forms.LayoutOptions.Fill
             };
-            Xamarin.Forms.Grid.SetColumn(grid1, 0);
-            Xamarin.Forms.TapGestureRecognizer tapgesturerecognizer = new Xamarin.Forms.TapGestureRecognizer();
+            Xamarin.Forms.Grid.SetColumn(moveCell, 0);
+            Xamarin.Forms.TapGestureRecognizer moveTap = new Xamarin.Forms.TapGestureRecognizer();
             // The command is looked up on the list view's BindingContext, not on the item, because
             // the swiped entry's own context holds only item data; binding it without the source
             // would find no command.
-            tapgesturerecognizer.SetBinding(Xamarin.Forms.TapGestureRecognizer.CommandProperty, new Xamarin.Forms.Binding("BindingContext.MoveToSwitchCommand", source: sfLvKnowl));
+            moveTap.SetBinding(Xamarin.Forms.TapGestureRecognizer.CommandProperty, new Xamarin.Forms.Binding("BindingContext.MoveToSwitchCommand", source: sfLvKnowl));
             // "." passes the swiped entry itself as the parameter, so the page-level command knows
             // which item to act on.
-            tapgesturerecognizer.SetBinding(Xamarin.Forms.TapGestureRecognizer.CommandParameterProperty, new Xamarin.Forms.Binding("."));
-            tapgesturerecognizer.NumberOfTapsRequired = 1;
-            grid1.GestureRecognizers.Add(tapgesturerecognizer);
+            moveTap.SetBinding(Xamarin.Forms.TapGestureRecognizer.CommandParameterProperty, new Xamarin.Forms.Binding("."));
+            moveTap.NumberOfTapsRequired = 1;
+            moveCell.GestureRecognizers.Add(moveTap);
             // This inner grid centres the caption within the filled cell without shrinking the
             // tappable area.
-            Xamarin.Forms.Grid grid2 = new Xamarin.Forms.Grid
+            Xamarin.Forms.Grid moveCaption = new Xamarin.Forms.Grid
             {
                 HorizontalOptions = Xamarin.Forms.LayoutOptions.Center,
                 VerticalOptions = Xamarin.Forms.LayoutOptions.Center
             };
-            Xamarin.Forms.Label label = new Xamarin.Forms.Label
+            Xamarin.Forms.Label moveLabel = new Xamarin.Forms.Label
             {
                 BackgroundColor = Xamarin.Forms.Color.Transparent
             };
-            Xamarin.Forms.Grid.SetRow(label, 0);
+            Xamarin.Forms.Grid.SetRow(moveLabel, 0);
             // A dynamic resource lets the font size follow later changes to "MainFontSize" in the
             // resources.
-            label.SetDynamicResource(Xamarin.Forms.Label.FontSizeProperty, "MainFontSize");
-            label.HeightRequest = 50;
-            label.HorizontalTextAlignment = Xamarin.Forms.TextAlignment.Center;
+            moveLabel.SetDynamicResource(Xamarin.Forms.Label.FontSizeProperty, "MainFontSize");
+            moveLabel.HeightRequest = 50;
+            moveLabel.HorizontalTextAlignment = Xamarin.Forms.TextAlignment.Center;
             // The caption text comes from the entry's MoveToSwitchText, so it can differ per item.
-            label.SetBinding(Xamarin.Forms.Label.TextProperty, new Xamarin.Forms.Binding("MoveToSwitchText"));
-            label.TextColor = Xamarin.Forms.Color.White;
-            label.VerticalTextAlignment = Xamarin.Forms.TextAlignment.Center;
+            moveLabel.SetBinding(Xamarin.Forms.Label.TextProperty, new Xamarin.Forms.Binding("MoveToSwitchText"));
+            moveLabel.TextColor = Xamarin.Forms.Color.White;
+            moveLabel.VerticalTextAlignment = Xamarin.Forms.TextAlignment.Center;
             // This label asks for 40 wide, narrower than the 50 of the other two captions.
-            label.WidthRequest = 40;
-            grid2.Children.Add(label);
-            grid1.Children.Add(grid2);
+            moveLabel.WidthRequest = 40;
+            moveCaption.Children.Add(moveLabel);
+            moveCell.Children.Add(moveCaption);
             // Children are added in column order, though placement comes from SetColumn, not from
             // insertion order.
-            grid.Children.Add(grid1);
+            grid.Children.Add(moveCell);
 
-            Xamarin.Forms.Grid grid3 = new Xamarin.Forms.Grid
+            Xamarin.Forms.Grid editCell = new Xamarin.Forms.Grid
             {
                 BackgroundColor = new Xamarin.Forms.Color(0.9490196108818054, 0.6117647290229797, 0.27843138575553894, 1),
                 HorizontalOptions = Xamarin.Forms.LayoutOptions.Fill,
                 VerticalOptions = Xamarin.Forms.LayoutOptions.Fill
             };
-            Xamarin.Forms.Grid.SetColumn(grid3, 1);
-            Xamarin.Forms.TapGestureRecognizer tapgesturerecognizer1 = new Xamarin.Forms.TapGestureRecognizer();
+            Xamarin.Forms.Grid.SetColumn(editCell, 1);
+            Xamarin.Forms.TapGestureRecognizer editTap = new Xamarin.Forms.TapGestureRecognizer();
             // Same pattern as the first button: the command comes from the list view's context and
             // the entry is the parameter.
-            tapgesturerecognizer1.SetBinding(Xamarin.Forms.TapGestureRecognizer.CommandProperty, new Xamarin.Forms.Binding("BindingContext.EditKnowlCommand", source: sfLvKnowl));
-            tapgesturerecognizer1.SetBinding(Xamarin.Forms.TapGestureRecognizer.CommandParameterProperty, new Xamarin.Forms.Binding("."));
-            tapgesturerecognizer1.NumberOfTapsRequired = 1;
-            grid3.GestureRecognizers.Add(tapgesturerecognizer1);
-            Xamarin.Forms.Grid grid4 = new Xamarin.Forms.Grid
+            editTap.SetBinding(Xamarin.Forms.TapGestureRecognizer.CommandProperty, new Xamarin.Forms.Binding("BindingContext.EditKnowlCommand", source: sfLvKnowl));
+            editTap.SetBinding(Xamarin.Forms.TapGestureRecognizer.CommandParameterProperty, new Xamarin.Forms.Binding("."));
+            editTap.NumberOfTapsRequired = 1;
+            editCell.GestureRecognizers.Add(editTap);
+            Xamarin.Forms.Grid editCaption = new Xamarin.Forms.Grid
             {
                 HorizontalOptions = Xamarin.Forms.LayoutOptions.Center,
                 VerticalOptions = Xamarin.Forms.LayoutOptions.Center
             };
-            Xamarin.Forms.Label label1 = new Xamarin.Forms.Label
+            Xamarin.Forms.Label editLabel = new Xamarin.Forms.Label
             {
                 Text = "编辑",
                 TextColor = Xamarin.Forms.Color.White,
@@ -493,32 +493,32 @@ namespace FentaLia.Views {
                 HeightRequest = 50,
                 HorizontalTextAlignment = Xamarin.Forms.TextAlignment.Center
             };
-            Xamarin.Forms.Grid.SetRow(label1, 0);
-            label1.SetDynamicResource(Xamarin.Forms.Label.FontSizeProperty, "MainFontSize");
-            grid4.Children.Add(label1);
-            grid3.Children.Add(grid4);
-            grid.Children.Add(grid3);
+            Xamarin.Forms.Grid.SetRow(editLabel, 0);
+            editLabel.SetDynamicResource(Xamarin.Forms.Label.FontSizeProperty, "MainFontSize");
+            editCaption.Children.Add(editLabel);
+            editCell.Children.Add(editCaption);
+            grid.Children.Add(editCell);
 
-            Xamarin.Forms.Grid grid5 = new Xamarin.Forms.Grid
+            Xamarin.Forms.Grid deleteCell = new Xamarin.Forms.Grid
             {
                 BackgroundColor = new Xamarin.Forms.Color(0.9725490212440491, 0.3490196168422699, 0.33725491166114807, 1),
                 HorizontalOptions = Xamarin.Forms.LayoutOptions.Fill,
                 VerticalOptions = Xamarin.Forms.LayoutOptions.Fill
             };
-            Xamarin.Forms.Grid.SetColumn(grid5, 2);
-            Xamarin.Forms.TapGestureRecognizer tapgesturerecognizer2 = new Xamarin.Forms.TapGestureRecognizer();
+            Xamarin.Forms.Grid.SetColumn(deleteCell, 2);
+            Xamarin.Forms.TapGestureRecognizer deleteTap = new Xamarin.Forms.TapGestureRecognizer();
             // Delete follows the same binding pattern, sending the swiped entry to
             // DeleteKnowlCommand.
-            tapgesturerecognizer2.SetBinding(Xamarin.Forms.TapGestureRecognizer.CommandProperty, new Xamarin.Forms.Binding("BindingContext.DeleteKnowlCommand", source: sfLvKnowl));
-            tapgesturerecognizer2.SetBinding(Xamarin.Forms.TapGestureRecognizer.CommandParameterProperty, new Xamarin.Forms.Binding("."));
-            tapgesturerecognizer2.NumberOfTapsRequired = 1;
-            grid5.GestureRecognizers.Add(tapgesturerecognizer2);
-            Xamarin.Forms.Grid grid6 = new Xamarin.Forms.Grid
+            deleteTap.SetBinding(Xamarin.Forms.TapGestureRecognizer.CommandProperty, new Xamarin.Forms.Binding("BindingContext.DeleteKnowlCommand", source: sfLvKnowl));
+            deleteTap.SetBinding(Xamarin.Forms.TapGestureRecognizer.CommandParameterProperty, new Xamarin.Forms.Binding("."));
+            deleteTap.NumberOfTapsRequired = 1;
+            deleteCell.GestureRecognizers.Add(deleteTap);
+            Xamarin.Forms.Grid deleteCaption = new Xamarin.Forms.Grid
             {
                 HorizontalOptions = Xamarin.Forms.LayoutOptions.Center,
                 VerticalOptions = Xamarin.Forms.LayoutOptions.Center
             };
-            Xamarin.Forms.Label label2 = new Xamarin.Forms.Label
+            Xamarin.Forms.Label deleteLabel = new Xamarin.Forms.Label
             {
                 Text = "删除",
                 TextColor = Xamarin.Forms.Color.White,
@@ -528,11 +528,11 @@ namespace FentaLia.Views {
                 HeightRequest = 50,
                 HorizontalTextAlignment = Xamarin.Forms.TextAlignment.Center
             };
-            Xamarin.Forms.Grid.SetRow(label2, 0);
-            label2.SetDynamicResource(Xamarin.Forms.Label.FontSizeProperty, "MainFontSize");
-            grid6.Children.Add(label2);
-            grid5.Children.Add(grid6);
-            grid.Children.Add(grid5);
+            Xamarin.Forms.Grid.SetRow(deleteLabel, 0);
+            deleteLabel.SetDynamicResource(Xamarin.Forms.Label.FontSizeProperty, "MainFontSize");
+            deleteCaption.Children.Add(deleteLabel);
+            deleteCell.Children.Add(deleteCaption);
+            grid.Children.Add(deleteCell);
             return grid;
         }
 
