@@ -291,9 +291,9 @@ namespace FentaLia.Views {
                 var tapGesture = new TapGestureRecognizer();
                 // The binding source is collViewTab, so the command comes from the tab list's
                 // BindingContext (the page's view model), not from the item, whose BindingContext
-                // is the category.
+                // is the type item.
                 tapGesture.SetBinding(TapGestureRecognizer.CommandProperty, new Binding("BindingContext.LoadTypeKnowlCommand", source: collViewTab));
-                // "." passes the tapped category item itself as the command parameter.
+                // "." passes the tapped type item itself as the command parameter.
                 tapGesture.SetBinding(TapGestureRecognizer.CommandParameterProperty, new Binding("."));
                 tapGesture.NumberOfTapsRequired = 1;
                 itemLayout.GestureRecognizers.Add(tapGesture);
