@@ -780,7 +780,7 @@ namespace FentaLia.ViewModels
                     currentCategUniqueID = currentPrivateCategUniqueID;
                 }
 
-                ObservableCollection<Knowl> knowls2;
+                ObservableCollection<Knowl> moreKnowls;
                 if (!string.IsNullOrEmpty(currentCategUniqueID))
                 {
                     int defaultSort;
@@ -792,22 +792,22 @@ namespace FentaLia.ViewModels
                     {
                         defaultSort = Global.DefaultSort;
                     }
-                    knowls2 = dbSqlite.QueryKnowledges(Global.TypeID, defaultSort, 0,
-                                                         Knowls.Count + 10, currentCategUniqueID);
+                    moreKnowls = dbSqlite.QueryKnowledges(Global.TypeID, defaultSort, 0,
+                                                            Knowls.Count + 10, currentCategUniqueID);
                 }
                 else
                 {
-                    knowls2 = dbSqlite.QueryKnowledges(Global.TypeID, Global.DefaultSort, 0,
-                                                         Knowls.Count + 10, null);
+                    moreKnowls = dbSqlite.QueryKnowledges(Global.TypeID, Global.DefaultSort, 0,
+                                                            Knowls.Count + 10, null);
                 }
 
-                if (knowls2.Count > 0)
+                if (moreKnowls.Count > 0)
                 {
-                    for (int i = 0; i < knowls2.Count; i++)
+                    for (int i = 0; i < moreKnowls.Count; i++)
                     {
-                        if (!Knowls.Any(k => k.UniqueID == knowls2[i].UniqueID))
+                        if (!Knowls.Any(k => k.UniqueID == moreKnowls[i].UniqueID))
                         {
-                            Knowls.Add(knowls2[i]);
+                            Knowls.Add(moreKnowls[i]);
                         }
                     }
                 }
