@@ -427,9 +427,9 @@ namespace FentaLia.AppClass
             //分割上传数据，平台数据由管理员上传，考试组数据由擅长员上传
             if (Global.CurrentUserGrade == "1")     //等级为1表明是管理员用户
             {
-                UploadDategoryData("user_name='" + userName + "' and type_id=1");
+                UploadCategoryData("user_name='" + userName + "' and type_id=1");
             }
-            UploadDategoryData("user_name='" + userName + "' and job_num='" + jobNum + "' and type_id=2");
+            UploadCategoryData("user_name='" + userName + "' and job_num='" + jobNum + "' and type_id=2");
 
             if (Global.CurrentUserGrade == "1")
             {
@@ -758,7 +758,7 @@ namespace FentaLia.AppClass
         /// <summary>  
         /// 上传Category类数据 
         /// </summary>  
-        private void UploadDategoryData(string condition)
+        private void UploadCategoryData(string condition)
         {
             try
             {

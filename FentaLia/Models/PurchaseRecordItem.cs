@@ -12,7 +12,7 @@ namespace FentaLia.Models
         public string Subject { get; set; }
         public string JobNum { get; set; }
         public string Pay_Way { get; set; }
-        private string payWayNameme;
+        private string payWayName;
         public string PayWayName
         {
             get 
@@ -21,19 +21,19 @@ namespace FentaLia.Models
                 // 支付宝支付. A value assigned through the setter is overwritten on the next read.
                 if (Pay_Way == "1")
                 {
-                    payWayNameme = "微信支付";
+                    payWayName = "微信支付";
                 }
                 else
                 {
-                    payWayNameme = "支付宝支付";
+                    payWayName = "支付宝支付";
                 }
-                return payWayNameme;             
+                return payWayName;             
             }
             set
             {
-                if (payWayNameme != value)
+                if (payWayName != value)
                 {
-                    payWayNameme = value;
+                    payWayName = value;
                 }
             }
         }

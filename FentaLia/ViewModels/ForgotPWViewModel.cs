@@ -123,15 +123,15 @@ namespace FentaLia.ViewModels
                 }
             }
         }
-        private string fotgotPWUserName;
+        private string forgotPWUserName;
         public string ForgotPWUserName
         {
-            get { return fotgotPWUserName; }
+            get { return forgotPWUserName; }
             set
             {
-                if (fotgotPWUserName != value)
+                if (forgotPWUserName != value)
                 {
-                    fotgotPWUserName = value;
+                    forgotPWUserName = value;
                     OnPropertyChanged("ForgotPWUserName");
                 }
             }

@@ -257,13 +257,13 @@ namespace FentaLia.ViewModels
                 return;
             }            
 
-            string uiniqueID = DateTime.Now.ToString("yyyyMMddHHmmssfff") + Global.GetRandomNum();
+            string uniqueID = DateTime.Now.ToString("yyyyMMddHHmmssfff") + Global.GetRandomNum();
             string currentDateTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
 
             //先插入本地数据库
             Knowledge knowledge = new Knowledge();
 
-            knowledge.UniqueID = uiniqueID;
+            knowledge.UniqueID = uniqueID;
             knowledge.Name = Name;
             knowledge.DataDesc = DataDesc;
 
@@ -293,7 +293,7 @@ namespace FentaLia.ViewModels
 
             //再添加到集合中============================
             Knowl addKnowl = new Knowl();
-            addKnowl.UniqueID = uiniqueID;
+            addKnowl.UniqueID = uniqueID;
             addKnowl.Name = Name;
             addKnowl.DataDesc = dataDesc;
             addKnowl.OperFlag = true;
