@@ -115,29 +115,29 @@ namespace FentaLia.ViewModels
 
             // Timestamp to the millisecond plus a random number, e.g. "20240101120000123" followed
             // by the random digits, so two saves in the same millisecond still differ.
-            string SrtUniqueID = DateTime.Now.ToString("yyyyMMddHHmmssfff") + Global.GetRandomNum();
-            string CurrentDateTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+            string uniqueID = DateTime.Now.ToString("yyyyMMddHHmmssfff") + Global.GetRandomNum();
+            string currentDateTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
 
-            Category _category = new Category();
-            _category.UniqueID = SrtUniqueID;
-            _category.Name = Name;
-            _category.UserName = Global.UserName;
-            _category.JobNum = Global.JobNum;
-            _category.TypeID = Global.TypeID;
-            _category.CreateTime = CurrentDateTime;
-            _category.UpdateTime = CurrentDateTime;
+            Category category = new Category();
+            category.UniqueID = uniqueID;
+            category.Name = Name;
+            category.UserName = Global.UserName;
+            category.JobNum = Global.JobNum;
+            category.TypeID = Global.TypeID;
+            category.CreateTime = currentDateTime;
+            category.UpdateTime = currentDateTime;
 
             // The row is written before the popup closes, so the database holds the category even
             // if the later UI steps fail.
-            dbSqlite.NewCategoryData(_category);
+            dbSqlite.NewCategoryData(category);
 
             await PopupNavigation.Instance.PopAsync(true);
 
             // The list item carries only the ID and name; other fields stay in the database row.
-            Categ _categoryList = new Categ();
-            _categoryList.UniqueID = SrtUniqueID;
-            _categoryList.Name = Name;
-            _categorys.Add(_categoryList);
+            Categ newCateg = new Categ();
+            newCateg.UniqueID = uniqueID;
+            newCateg.Name = Name;
+            _categorys.Add(newCateg);
 
             // Listeners for NewShowCategList refresh the category view after the shared collection
             // has changed.
