@@ -537,19 +537,18 @@ namespace FentaLia.ViewModels
         }
 
         /// <summary>
-        /// DisplayAlert returns true for the accept button "确认", so "cancel" being true means the
-        /// user confirmed. The stored user name and job number are overwritten with empty strings,
-        /// not removed, so later reads get "" instead of their defaults; the password is removed
-        /// from secure storage.
+        /// DisplayAlert returns true for the accept button "确认". The stored user name and job
+        /// number are overwritten with empty strings, not removed, so later reads get "" instead of
+        /// their defaults; the password is removed from secure storage.
         /// </summary>
         async void OnExitAppCommand()
         {
-            var cancel = await Application.Current.MainPage.DisplayAlert(
+            var confirmed = await Application.Current.MainPage.DisplayAlert(
                 "确认要退出吗?",
                 "退出将会清除本地登录信息",
                 "确认", "取消");
 
-            if (cancel)
+            if (confirmed)
             {
                 Preferences.Set("UserName", "");
                 Preferences.Set("JobNum", "");
