@@ -39,11 +39,7 @@ namespace FentaLia.ViewModels
             }
         }
         private Color managerLimitColor;
-        /// <summary>
-        /// Declared with new, so bindings to this view model read this property and not the one on
-        /// BaseViewModel of the same name.
-        /// </summary>
-        public new Color ManagerLimitColor
+        public Color ManagerLimitColor
         {
             get { return managerLimitColor; }
             set
@@ -56,7 +52,7 @@ namespace FentaLia.ViewModels
             }
         }
         private Color operatorLimitColor;
-        public new Color OperatorLimitColor
+        public Color OperatorLimitColor
         {
             get { return operatorLimitColor; }
             set
