@@ -157,7 +157,6 @@ namespace FentaLia.ViewModels
         //加载知识类列表的图片
         public void LoadKnowleagePic(Knowl knowl)
         {
-            byte[] b = knowl.Pic;
             string picName = knowl.UniqueID + "." + knowl.ExtName;
 
             //判断用户名的缓存文件夹是否存在
@@ -168,7 +167,7 @@ namespace FentaLia.ViewModels
             }
 
             newFile = Path.Combine(fileDir, picName);
-            File.WriteAllBytes(newFile, b);
+            File.WriteAllBytes(newFile, knowl.Pic);
             ImgSource = newFile;
         }
 
