@@ -299,7 +299,7 @@ namespace FentaLia.AppClass
 
         public static string GetRandomNum()
         {
-            return new Random(Guid.NewGuid().GetHashCode()).Next(1, 10000000).ToString("00000000"); ;
+            return new Random(Guid.NewGuid().GetHashCode()).Next(1, 10000000).ToString("00000000");
         }
     }
 
