@@ -315,7 +315,7 @@ namespace FentaLia.ViewModels
             
             _knowls.Add(addKnowl);
 
-            //告知KnowlListViewModel，新增成功，为EmptyData赋值
+            //告知MainViewModel，新增成功，为IsEmptyVisible赋值
             MessagingCenter.Send(new KnowlNewPage(), Global.ShowKnowlList);
 
             //清空文本，图片            
